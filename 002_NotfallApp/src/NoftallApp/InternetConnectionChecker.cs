@@ -1,0 +1,45 @@
+using System.Net;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace NoftallApp
+{
+	public static class InternetConnectionChecker
+	{
+		public static async Task<bool> InternetIsReachable()
+		{
+			// Reachability is judged by fetching this page; any non-empty body counts as online.
+			var request = (HttpWebRequest) WebRequest.Create("http://www.google.de");
+			request.Method = "GET";
+
+			string connectionState = await MakeRequest (request);
+
+			if (connectionState != null && connectionState != string.Empty) 
+			{
+				return true;
+			}
+
+			return false;
+		}
+
+		private static async Task<string> MakeRequest (HttpWebRequest request)
+		{
+			try
+			{
+				// Any exception, such as no network, DNS failure or an HTTP error status, yields
+				// null and therefore false.
+				return new StreamReader((await GetRespAsync (request)).GetResponseStream()).ReadToEnd();
+			}
+
+			catch 
+			{
+				return null;
+			}
+		}
+
+	    private static async Task<WebResponse> GetRespAsync(HttpWebRequest request)
+	    {
+			return await request.GetResponseAsync();
+	    }
+	}
+}

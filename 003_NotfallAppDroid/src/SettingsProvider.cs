@@ -1,0 +1,19 @@
+using System;
+using Android.Content;
+using Android.Net;
+
+namespace NotfallApp.Droid
+{
+    public class SettingsProvider : ISettingsProvider
+    {
+		public void ShowGeneralSettings()
+		{ 
+			// A "package:" URI makes the settings screen show this app's details page.
+			var uri = Android.Net.Uri.Parse("package:" + ((MainActivity)Xamarin.Forms.Forms.Context).PackageName);
+			Intent myAppSettings = new Intent(Android.Provider.Settings.ActionApplicationDetailsSettings, uri);
+            myAppSettings.SetData(uri);
+			((MainActivity)Xamarin.Forms.Forms.Context).StartActivities(new Intent[]{ myAppSettings });
+		}
+
+    }
+}

@@ -1,0 +1,17 @@
+using Android.Content.PM;
+
+namespace NotfallApp.Droid
+{
+    public class VersionProvider : IVersionProvider
+    {
+
+        public string GetVersionNumber()
+        {
+           var context = Xamarin.Forms.Forms.Context;
+
+            // Flags 0 asks only for basic package info, which is enough to read VersionName.
+            return context.PackageManager.GetPackageInfo(context.PackageName, (PackageInfoFlags)0).VersionName;
+        }
+
+    }
+}
