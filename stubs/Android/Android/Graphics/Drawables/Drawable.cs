@@ -1,0 +1,14 @@
+// Stand-in for Android.Graphics.Drawables (Mono.Android): Drawable and ColorDrawable.
+namespace Android.Graphics.Drawables
+{
+	public class Drawable : Java.Lang.Object
+	{
+	}
+
+	public class ColorDrawable : Drawable
+	{
+		public ColorDrawable (Color color) { Color = color; }
+
+		public Color Color { get; }
+	}
+}

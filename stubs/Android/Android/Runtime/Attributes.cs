@@ -1,0 +1,27 @@
+// Stand-in for Android.Runtime.RegisterAttribute and GeneratedEnumAttribute (Mono.Android):
+// Register names the Java type, method or field a binding member maps to.
+using System;
+
+namespace Android.Runtime
+{
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor
+			| AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+	public sealed class RegisterAttribute : Attribute
+	{
+		public RegisterAttribute (string name) { Name = name; }
+		public RegisterAttribute (string name, string signature, string connector) : this (name)
+		{
+			Signature = signature;
+			Connector = connector;
+		}
+		public string Name { get; }
+		public string Signature { get; set; }
+		public string Connector { get; set; }
+		public bool DoNotGenerateAcw { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute
+	{
+	}
+}

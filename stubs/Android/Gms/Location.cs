@@ -1,0 +1,80 @@
+// Stand-in for Google Play Services Location (Xamarin.GooglePlayServices.Location): the fused
+// location provider, answering from the device state's location; requested updates are delivered
+// on the main loop at once and whenever the host moves the device or switches location.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.OS;
+
+namespace Android.Gms.Location
+{
+	public class LocationRequest : Java.Lang.Object
+	{
+		public const int PriorityHighAccuracy = 100;
+
+		public int Priority { get; private set; }
+		public long Interval { get; private set; }
+		public long FastestInterval { get; private set; }
+
+		public LocationRequest SetPriority (int priority) { Priority = priority; return this; }
+		public LocationRequest SetInterval (long millis) { Interval = millis; return this; }
+		public LocationRequest SetFastestInterval (long millis) { FastestInterval = millis; return this; }
+	}
+
+	public class LocationAvailability : Java.Lang.Object
+	{
+		public bool IsLocationAvailable { get; internal set; }
+	}
+
+	public class LocationResult : Java.Lang.Object
+	{
+		public IList<Android.Locations.Location> Locations { get; internal set; }
+	}
+
+	public class LocationCallback : Java.Lang.Object
+	{
+		public virtual void OnLocationAvailability (LocationAvailability locationAvailability) { }
+		public virtual void OnLocationResult (LocationResult result) { }
+	}
+
+	public static class LocationServices
+	{
+		public static FusedLocationProviderClient GetFusedLocationProviderClient (Activity activity) => new FusedLocationProviderClient ();
+	}
+
+	public class FusedLocationProviderClient : Java.Lang.Object
+	{
+		readonly List<LocationCallback> callbacks = new List<LocationCallback> ();
+
+		internal FusedLocationProviderClient ()
+		{
+			StandIn.Device.LocationChanged += () => StandIn.MainLoop.Post (() => callbacks.ToList ().ForEach (Deliver));
+		}
+
+		static Android.Locations.Location Current => Android.Locations.Location.Current ("fused");
+
+		public Task<Android.Locations.Location> GetLastLocationAsync () => Task.FromResult (Current);
+
+		public Task RequestLocationUpdatesAsync (LocationRequest request, LocationCallback callback)
+		{
+			callbacks.Add (callback);
+			StandIn.MainLoop.Post (() => Deliver (callback));
+			return Task.CompletedTask;
+		}
+
+		public Task RemoveLocationUpdatesAsync (LocationCallback callback)
+		{
+			callbacks.Remove (callback);
+			return Task.CompletedTask;
+		}
+
+		static void Deliver (LocationCallback callback)
+		{
+			var now = Current;
+			callback.OnLocationAvailability (new LocationAvailability { IsLocationAvailable = now != null });
+			if (now != null)
+				callback.OnLocationResult (new LocationResult { Locations = new List<Android.Locations.Location> { now } });
+		}
+	}
+}

@@ -1,0 +1,297 @@
+// Stand-in for the phone's display and touch: draws the app's current page as text, numbering what a
+// finger can use, and acts on those numbers through Xamarin.Forms' own element controllers. Drawing
+// also does what showing does on a phone: pages on screen appear, list rows appear, a loaded map page
+// answers the script calls made on it.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xamarin.Forms;
+using XLabs.Forms.Controls;
+
+namespace StandIn.DeviceHost
+{
+	class Screen
+	{
+		public class Target
+		{
+			public string Text;
+			public Action Tap;
+			public Action<string> Input;
+			public Action Completed;
+
+			public void Type (string text) => (Input ?? throw new ArgumentException ("not a text field: " + Text)) (text);
+			public void Done () => (Completed ?? throw new ArgumentException ("not a text field: " + Text)) ();
+		}
+
+		class ListState { public int Offset; public readonly HashSet<object> Appeared = new HashSet<object> (); }
+		class MapState { public WebViewSource Loaded; public int Answered; }
+
+		const int RowsShown = 12;
+		readonly List<Target> targets = new List<Target> ();
+		readonly List<Action> due = new List<Action> ();
+		readonly ConditionalWeakTable<ListView, ListState> lists = new ConditionalWeakTable<ListView, ListState> ();
+		readonly ConditionalWeakTable<HybridWebView, MapState> maps = new ConditionalWeakTable<HybridWebView, MapState> ();
+		List<Page> shown = new List<Page> ();
+		TabbedPage tabs;
+		ListView scrollable;
+		VisualElement focused;
+
+		public string Draw (Phone.Dialog dialog)
+		{
+			targets.Clear ();
+			due.Clear ();
+			tabs = null;
+			scrollable = null;
+			var main = Xamarin.Forms.Application.Current?.MainPage;
+			if (main == null)
+				return "(no page)\n";
+			var chain = new List<Page> ();
+			for (var page = main.Navigation.ModalStack.LastOrDefault () ?? main; page != null; page = (page as IPageContainer<Page>)?.CurrentPage) {
+				chain.Add (page);
+				tabs = page as TabbedPage ?? tabs;
+			}
+			var top = chain.Last ();
+			var nav = chain.OfType<NavigationPage> ().LastOrDefault ();
+			var sb = new StringBuilder ();
+			sb.AppendLine ("== " + top.Title + (nav?.Navigation.NavigationStack.Count > 1 ? "   (back)" : "") + " ==");
+			if (tabs != null)
+				sb.AppendLine ("tabs: " + string.Join (" | ", tabs.Children.Select ((p, i) => (i + 1) + " " + p.Title + (p == tabs.CurrentPage ? "*" : ""))));
+			var tools = chain.SelectMany (p => p.ToolbarItems).ToList ();
+			if (tools.Count > 0)
+				sb.AppendLine ("toolbar: " + string.Join ("  ", tools.Select (t => Mark (new Target { Tap = ((IMenuItemController)t).Activate }, t.Text ?? Image (t.IconImageSource)))));
+			var parts = new List<string> ();
+			Walk (top, parts);
+			foreach (var part in parts)
+				sb.AppendLine ("  " + part);
+			if (dialog != null)
+				sb.Append (DrawDialog (dialog));
+
+			// Pages that left the screen disappear, pages now on it appear (a phone's renderers do this on attach).
+			foreach (var gone in shown.Except (chain).Reverse ())
+				due.Add (gone.SendDisappearing);
+			foreach (var page in chain.Except (shown))
+				due.Add (page.SendAppearing);
+			shown = chain;
+			return sb.ToString ();
+		}
+
+		public string DrawDialog (Phone.Dialog dialog)
+		{
+			return "!! " + dialog.Text + "\n" + string.Concat (dialog.Choices.Select ((c, i) => "   " + (i == 0 ? "yes / " : "") + "answer " + (i + 1) + ": " + c + "\n"))
+				+ (dialog.Cancel != null ? "   no: " + dialog.Cancel + "\n" : "");
+		}
+
+		/// <summary>Draws and runs what became due by being shown; true if anything ran.</summary>
+		public bool Settle ()
+		{
+			Draw (null);
+			var run = due.ToList ();
+			foreach (var action in run)
+				action ();
+			return run.Count > 0;
+		}
+
+		string Mark (Target target, string text)
+		{
+			targets.Add (target);
+			target.Text = text;
+			return "[" + targets.Count + "] " + text;
+		}
+
+		public Target Target (string which)
+		{
+			if (int.TryParse (which, out var n) && n >= 1 && n <= targets.Count)
+				return targets [n - 1];
+			return targets.FirstOrDefault (t => which != null && t.Text.IndexOf (which, StringComparison.OrdinalIgnoreCase) >= 0)
+				?? throw new ArgumentException ("nothing to tap: " + which);
+		}
+
+		public void SelectTab (int n)
+		{
+			if (tabs == null || n < 1 || n > tabs.Children.Count)
+				throw new ArgumentException ("no such tab: " + n);
+			tabs.CurrentPage = tabs.Children [n - 1];
+		}
+
+		public void Scroll ()
+		{
+			if (scrollable == null)
+				throw new ArgumentException ("nothing to scroll");
+			lists.GetOrCreateValue (scrollable).Offset += RowsShown;
+		}
+
+		static string Image (ImageSource source) => "(" + ((source as FileImageSource)?.File ?? "image") + ")";
+
+		static string Text (Label label) => label.FormattedText != null ? string.Concat (label.FormattedText.Spans.Select (s => s.Text)) : label.Text;
+
+		void Walk (Element e, List<string> parts)
+		{
+			if (e is VisualElement v && (!v.IsVisible || v.Opacity <= 0))
+				return;
+			var view = e as Xamarin.Forms.View;
+			var taps = view?.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
+			switch (e) {
+			case ListView list:
+				List (list, parts);
+				return;
+			case HybridWebView map:
+				Map (map, parts);
+				return;
+			case Button button:
+				parts.Add (Mark (new Target { Tap = () => { if (button.IsEnabled) ((IButtonController)button).SendClicked (); } },
+					"[" + (string.IsNullOrEmpty (button.Text) ? Image (button.ImageSource) : button.Text) + "]"));
+				return;
+			case InputView input:
+				parts.Add (Mark (new Target { Tap = () => Focus (input), Input = s => { Focus (input); input.Text = s; }, Completed = () => Complete (input) },
+					"<" + input.Placeholder + ": " + input.Text + ">"));
+				return;
+			case Switch toggle:
+				parts.Add (Mark (new Target { Tap = () => toggle.IsToggled = !toggle.IsToggled }, "switch " + (toggle.IsToggled ? "on" : "off")));
+				return;
+			case WebView web:
+				parts.Add ("web: " + ((web.Source as UrlWebViewSource)?.Url ?? Html ((web.Source as HtmlWebViewSource)?.Html)));
+				return;
+			}
+			if (taps?.Count > 0) {
+				var inner = new List<string> ();
+				if (e is Label tapLabel)
+					inner.Add (Text (tapLabel));
+				else
+					Children (e, inner);
+				var text = string.Join (" · ", inner.Where (s => !string.IsNullOrWhiteSpace (s)));
+				var image = ((IElementController)e).Descendants ().Prepend (e).OfType<Xamarin.Forms.Image> ().FirstOrDefault ();
+				parts.Add (Mark (new Target { Tap = () => taps.ForEach (t => t.SendTapped (view)) }, text.Length > 0 ? text : image != null ? Image (image.Source) : "(tap)"));
+				return;
+			}
+			if (e is Label label) {
+				if (!string.IsNullOrWhiteSpace (Text (label)))
+					parts.Add (Text (label));
+			} else if (e is ActivityIndicator busy) {
+				if (busy.IsRunning)
+					parts.Add ("(lädt …)");
+			} else
+				Children (e, parts);
+		}
+
+		void Children (Element e, List<string> parts)
+		{
+			foreach (var child in ((IElementController)e).LogicalChildren)
+				Walk (child, parts);
+		}
+
+		static string Html (string html)
+		{
+			if (html == null)
+				return "(empty)";
+			var h1 = System.Text.RegularExpressions.Regex.Match (html, "<h1[^>]*>(.*?)</h1>", System.Text.RegularExpressions.RegexOptions.Singleline);
+			return "html " + (h1.Success ? "\"" + h1.Groups [1].Value.Trim () + "\" " : "") + "(" + html.Length + " chars)";
+		}
+
+		void Focus (VisualElement element)
+		{
+			if (focused == element)
+				return;
+			if (focused != null)
+				((IVisualElementController)focused).SetValueFromRenderer (VisualElement.IsFocusedPropertyKey, false);
+			focused = element;
+			((IVisualElementController)element).SetValueFromRenderer (VisualElement.IsFocusedPropertyKey, true);
+		}
+
+		static void Complete (InputView input)
+		{
+			switch (input) {
+			case NotfallApp.BaseEntry entry: entry.InvokeCompleted (); break;
+			case Entry entry: ((IEntryController)entry).SendCompleted (); break;
+			case Editor editor: ((IEditorController)editor).SendCompleted (); break;
+			case SearchBar bar: ((ISearchBarController)bar).OnSearchButtonPressed (); break;
+			}
+		}
+
+		void List (ListView list, List<string> parts)
+		{
+			var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			var rows = new List<(Cell cell, int group, int index)> ();
+			if (list.IsGroupingEnabled) {
+				for (int g = 0; g < items.Count; g++) {
+					var group = items.GetGroup (g);
+					rows.Add ((group.HeaderContent, g, -1));
+					for (int i = 0; i < group.Count; i++)
+						rows.Add ((group [i], g, i));
+				}
+			} else {
+				for (int i = 0; i < items.Count; i++)
+					rows.Add ((items [i], 0, i));
+			}
+			var state = lists.GetOrCreateValue (list);
+			if (state.Offset >= rows.Count)
+				state.Offset = 0;
+			foreach (var (cell, group, index) in rows.Skip (state.Offset).Take (RowsShown)) {
+				var inner = new List<string> ();
+				Cell (cell, inner);
+				var text = string.Join (" · ", inner.Where (s => !string.IsNullOrWhiteSpace (s)));
+				if (index < 0) {
+					parts.Add ("-- " + text);
+					continue;
+				}
+				var actions = cell.ContextActions.Select (m => " " + Mark (new Target { Tap = ((IMenuItemController)m).Activate }, m.Text));
+				parts.Add (Mark (new Target { Tap = () => list.NotifyRowTapped (group, index, cell) }, text) + string.Concat (actions));
+				if (cell.BindingContext != null && state.Appeared.Add (cell.BindingContext))
+					due.Add (() => { cell.SendAppearing (); list.SendCellAppearing (cell); });
+			}
+			var more = rows.Count - state.Offset - RowsShown;
+			if (more > 0 || state.Offset > 0) {
+				parts.Add ("… " + Math.Max (0, more) + " more rows (scroll)");
+				scrollable = scrollable ?? list;
+			}
+		}
+
+		void Cell (Cell cell, List<string> parts)
+		{
+			switch (cell) {
+			case ViewCell viewCell: if (viewCell.View != null) Walk (viewCell.View, parts); break;
+			case TextCell textCell: parts.Add (textCell.Text); parts.Add (textCell.Detail); break;
+			case SwitchCell switchCell: parts.Add (switchCell.Text + (switchCell.On ? " (on)" : " (off)")); break;
+			case EntryCell entryCell: parts.Add (entryCell.Label + " " + entryCell.Text); break;
+			}
+		}
+
+		/// <summary>
+		/// The map page (Assets/Map.html) as its script draws it from the calls made on it: centre, own
+		/// position and pins; a pin's tap and the answer to getCenterCoordinates go through Native(action, data).
+		/// </summary>
+		void Map (HybridWebView map, List<string> parts)
+		{
+			var state = maps.GetOrCreateValue (map);
+			if (map.Source != null && map.Source != state.Loaded) {
+				state.Loaded = map.Source;
+				state.Answered = map.JsCalls.Count;
+				due.Add (map.OnLoadFinished);
+			}
+			var calls = map.JsCalls.Select (c => (name: c.Substring (0, c.IndexOf ('(')), args: JArray.Parse ("[" + c.Substring (c.IndexOf ('(') + 1).TrimEnd (')') + "]"))).ToList ();
+			var (_, center) = calls.LastOrDefault (c => c.name == "setCenterPosition");
+			var (_, me) = calls.LastOrDefault (c => c.name == "setMePosition");
+			var (_, selected) = calls.LastOrDefault (c => c.name == "setSelectedPinIconBySubscriberId");
+			parts.Add ("map: centre " + LatLon (center) + ", me " + LatLon (me));
+			var pins = calls.Skip (calls.FindLastIndex (c => c.name == "removeAllPins") + 1).Where (c => c.name == "addPin").Select (c => c.args).ToList ();
+			foreach (var pin in pins) {
+				var data = JsonConvert.SerializeObject (new { subscriberId = (string)pin [0], icon = (string)pin [1], longitude = (double)pin [2], latitude = (double)pin [3] });
+				parts.Add (Mark (new Target { Tap = () => map.InvokeCallback ("pinSelected", data) }, "pin " + pin [0] + " " + LatLon (pin.Skip (2))
+					+ (selected != null && (string)selected [0] == (string)pin [0] ? " (selected)" : "")));
+			}
+			for (; state.Answered < calls.Count; state.Answered++)
+				if (calls [state.Answered].name == "getCenterCoordinates" && center != null)
+					due.Add (() => map.InvokeCallback ("searchWithCoordinates", ((double)center [1]).ToString (CultureInfo.InvariantCulture) + "," + ((double)center [0]).ToString (CultureInfo.InvariantCulture)));
+		}
+
+		static string LatLon (IEnumerable<JToken> lonLat)
+		{
+			var v = lonLat?.Select (t => ((double)t).ToString ("0.0000", CultureInfo.InvariantCulture)).ToArray ();
+			return v == null || v.Length < 2 ? "-" : v [1] + "," + v [0];
+		}
+	}
+}

@@ -1,0 +1,29 @@
+// Stand-in for XLabs.Serialization.IJsonSerializer (XLabs.Serialization) and
+// XLabs.Serialization.JsonNET.JsonSerializer (XLabs.Serialization.JSON), handing on to Newtonsoft.Json.
+using System;
+
+namespace XLabs.Serialization
+{
+	public interface IJsonSerializer
+	{
+		string Serialize<T>(T obj);
+
+		T Deserialize<T>(string data);
+	}
+}
+
+namespace XLabs.Serialization.JsonNET
+{
+	public class JsonSerializer : IJsonSerializer
+	{
+		public string Serialize<T>(T obj)
+		{
+			return Newtonsoft.Json.JsonConvert.SerializeObject(obj);
+		}
+
+		public T Deserialize<T>(string data)
+		{
+			return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(data);
+		}
+	}
+}
