@@ -70,29 +70,17 @@ namespace StandIn.DeviceHost
 				?? typeof (Android.App.Application);
 			var activityType = types.First (t => typeof (Android.App.Activity).IsAssignableFrom (t) && HasAttribute (t, "ActivityAttribute", "MainLauncher"));
 			Application = (Android.App.Application)Activator.CreateInstance (appType);
-			Lifecycle (Application, "OnCreate");
+			Application.OnCreate ();
 			Activity = (Android.App.Activity)Activator.CreateInstance (activityType);
-			Lifecycle (Activity, "OnCreate", (Android.OS.Bundle)null);
-			Lifecycle (Activity, "OnStart");
-			Lifecycle (Activity, "OnResume");
+			Activity.PerformCreate (null);
+			Activity.PerformStart ();
+			Activity.PerformResume ();
 		}
 
 		static bool HasAttribute (Type t, string name, string flag)
 		{
 			var a = t.GetCustomAttributes (false).FirstOrDefault (x => x.GetType ().Name == name);
 			return a != null && (flag == null || true.Equals (a.GetType ().GetProperty (flag)?.GetValue (a)));
-		}
-
-		/// <summary>Calls a lifecycle method (protected on Android) of the application or the activity.</summary>
-		public static void Lifecycle (object target, string method, params object[] args)
-		{
-			var m = target.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
-				args.Select (a => a?.GetType () ?? typeof (Android.OS.Bundle)).ToArray (), null);
-			try {
-				m?.Invoke (target, args);
-			} catch (TargetInvocationException e) {
-				throw e.InnerException;
-			}
 		}
 
 		void Open (Dialog dialog)
@@ -178,7 +166,7 @@ namespace StandIn.DeviceHost
 					MainLoop.Invoke (() => dialog.Answer (choice));
 				break;
 			case "quit":
-				MainLoop.Invoke (() => { Lifecycle (Activity, "OnPause"); Lifecycle (Activity, "OnStop"); Lifecycle (Activity, "OnDestroy"); });
+				MainLoop.Invoke (() => { Activity.PerformPause (); Activity.PerformStop (); Activity.PerformDestroy (); });
 				break;
 			case "location":
 				if (arg == "off")
@@ -213,16 +201,9 @@ namespace StandIn.DeviceHost
 		/// <summary>The back key: the activity's OnBackPressed, which hands it to Xamarin.Forms' pages.</summary>
 		void Back ()
 		{
-			var m = Activity.GetType ().GetMethod ("OnBackPressed", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (m != null) {
-				Lifecycle (Activity, "OnBackPressed");
-				return;
-			}
-			var main = Xamarin.Forms.Application.Current.MainPage;
-			if (main.Navigation.ModalStack.Count > 0)
-				main.Navigation.PopModalAsync ();
-			else if (!main.SendBackButtonPressed ())
-				Console.WriteLine ("(back on the first page: the app would close)");
+			Activity.OnBackPressed ();
+			if (Activity.IsFinishing)
+				Console.WriteLine ("(the activity finished: the app is closed; quit)");
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using Xamarin.Forms;
 using NoftallApp;
+using ReturnType = NoftallApp.ReturnType;
 
 namespace NoftallApp
 {

@@ -9,7 +9,7 @@ namespace NoftallApp
 		public static async Task<bool> InternetIsReachable()
 		{
 			// Reachability is judged by fetching this page; any non-empty body counts as online.
-			var request = (HttpWebRequest) WebRequest.Create("http://www.google.de");
+			var request = (HttpWebRequest) WebRequest.Create(NotfallApp.HTTPRequestHelper.RewriteUrl("http://www.google.de"));
 			request.Method = "GET";
 
 			string connectionState = await MakeRequest (request);

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace NotfallApp {
-	[XamlFilePath ("View/CustomControls/CheckBoxView.xaml")]
 	public partial class CheckBoxView : ContentView {
 		public Action<CheckBoxView> OnCheckedChanged;
 

@@ -191,6 +191,14 @@ namespace NotfallApp
             }
         }
 
+        void OnGridTransparentLayerTapped(object sender, EventArgs e)
+        {
+            if (this.OnTransparentLayerTapped != null)
+            {
+                this.OnTransparentLayerTapped();
+            }
+        }
+
         public void OnFindTapped(object sender, EventArgs e)
         {
             this.startSearch();

@@ -655,23 +655,23 @@ namespace NotfallApp
 
 						subscriber.IsEmergencyPharmacy = true;
 
-						subscriber.Id = emergencyPharmacys.Co[i].Na.B;
-						subscriber.AnzeigeName = emergencyPharmacys.Co[i].Na.Text;
+						subscriber.Id = emergencyPharmacys.Co[i].Name.Qualifier;
+						subscriber.AnzeigeName = emergencyPharmacys.Co[i].Name.Text;
 
 						subscriber.Kontakt = new XDAT2Kontakt();
 						subscriber.Kontakt.Telefon = new List<XDAT2Telefon>();
 
 						XDAT2Telefon phone = new XDAT2Telefon();
-						phone.Rufnummer = emergencyPharmacys.Co[i].Te;
-						phone.RufnummerAnrufbar = emergencyPharmacys.Co[i].Te;
+						phone.Rufnummer = emergencyPharmacys.Co[i].Telephone;
+						phone.RufnummerAnrufbar = emergencyPharmacys.Co[i].Telephone;
 						phone.Typ = "tel";
 
 						subscriber.Kontakt.Telefon.Add(phone);
 
 						subscriber.Adresse = new XDAT2Adresse();
-						subscriber.Adresse.AnzeigeStrasse = emergencyPharmacys.Co[i].Ad;
-						subscriber.Adresse.Plz = emergencyPharmacys.Co[i].Cp;
-						subscriber.Adresse.Postort = emergencyPharmacys.Co[i].Lo;
+						subscriber.Adresse.AnzeigeStrasse = emergencyPharmacys.Co[i].Address;
+						subscriber.Adresse.Plz = emergencyPharmacys.Co[i].PostalCode;
+						subscriber.Adresse.Postort = emergencyPharmacys.Co[i].Location;
 
 						subscriber.Adresse.Geodaten = new XDAT2Geodaten();
 
@@ -689,7 +689,7 @@ namespace NotfallApp
 						subscriber.Adresse.Geodaten.Koordinaten.Add(koordinates);
 
 						subscriber.Suche = new XDAT2Suche();
-						subscriber.Suche.EntfernungInMeter = emergencyPharmacys.Co[i].Di;
+						subscriber.Suche.EntfernungInMeter = emergencyPharmacys.Co[i].Distance;
 
 						subscribers.Add(subscriber);
 

@@ -18,7 +18,7 @@ namespace NotfallApp
         }
     }
 
-    public class MelleLorWebView : View
+    public class MelleLorWebView : Xamarin.Forms.View
     {
         public static readonly BindableProperty UriProperty = BindableProperty.Create<MelleLorWebView, string>(p => p.Uri, null);
 

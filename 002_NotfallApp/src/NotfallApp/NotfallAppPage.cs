@@ -36,6 +36,7 @@ namespace NotfallApp
 
             GlobalSearchView = new GlobalSearchView();
             GlobalSearchView.OnTransparentLayerTapped = new System.Action(ToggleGlobalSearch);
+            GlobalSearchView.RefreshThisView = UpdateGlobalSearchViewStateHelper;
 			if (!hideSearchButton)
                 this.ToolbarItems.Add(new ToolbarItem("Suchen", "lupe_toolbaritem.png", ()=>{ToggleGlobalSearch();})); // HIER die ToolbarItem Order einstellen
         }

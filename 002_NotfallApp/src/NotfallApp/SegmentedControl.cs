@@ -7,7 +7,7 @@ namespace NotfallApp
 	/// <summary>
 	/// Holds its options and the current value. Drawing the control is left to a platform renderer.
 	/// </summary>
-	public class SegmentedControl : View, IViewContainer<SegmentedControlOption>
+	public class SegmentedControl : Xamarin.Forms.View, IViewContainer<SegmentedControlOption>
 	{
 		String selectedValue;
 

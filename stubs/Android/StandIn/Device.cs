@@ -14,7 +14,7 @@ namespace StandIn
 		public class PermissionState { public List<string> Granted = new List<string> (); public string Answer = "deny"; }
 		public class Contact { public string Id, Name, Photo; public List<string> Phones = new List<string> (), Emails = new List<string> (); }
 		public class AppsState { public bool Sms, Mail; }
-		public class ScreenState { public int WidthPixels; public float Density = 1; }
+		public class ScreenState { public int WidthPixels, HeightPixels; public float Density = 1; }
 
 		public int SdkInt;
 		public bool PlayServices;

@@ -1,17 +1,13 @@
 // Stand-in for Java.Interop.TypeManager (Mono.Android): Java-name -> managed-type mappings of a binding.
 using System;
-using System.Collections.Generic;
 
 namespace Java.Interop
 {
 	public static class TypeManager
 	{
-		static readonly List<KeyValuePair<string, Converter<string, Type>>> packages = new List<KeyValuePair<string, Converter<string, Type>>> ();
-
+		// The stand-in JNI finds types by their [Register] names, so package lookups are not kept.
 		public static void RegisterPackages (string[] packageNames, Converter<string, Type>[] lookups)
 		{
-			for (int i = 0; i < packageNames.Length; i++)
-				packages.Add (new KeyValuePair<string, Converter<string, Type>> (packageNames [i], lookups [i]));
 		}
 
 		// mappings holds "java/name:Managed.Type, Assembly" lines.
