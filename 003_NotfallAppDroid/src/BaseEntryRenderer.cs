@@ -28,6 +28,8 @@ using Android.Views;
 using Android.Text;
 using Android.Text.Method;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.BaseEntry), typeof(NotfallApp.Droid.BaseEntryRenderer))]
+
 namespace NotfallApp.Droid
 {
     /// <summary>

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.OS;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.ContactButton), typeof(NotfallApp.Droid.ContactButtonCustomRenderer))]
 
 namespace NotfallApp.Droid
 {

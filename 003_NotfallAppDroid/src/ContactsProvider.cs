@@ -18,6 +18,8 @@ using Android.Support.V4.Content;
 using NotfallApp.Droid.Renderers.TabbedPage;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(NotfallApp.Droid.ContactsProvider))]
+
 namespace NotfallApp.Droid
 {
     public partial class ContactsProvider : IContactsProvider
@@ -193,11 +195,11 @@ namespace NotfallApp.Droid
 
                 cursor.Close();
 
-                tcs.SetResult(NotfallAppContactInitStatus.Found);
+                tcs.SetResult(NotfallAppContactInitStatus.Success);
             }
             else 
             {
-                tcs.SetResult(NotfallAppContactInitStatus.NotFound);
+                tcs.SetResult(NotfallAppContactInitStatus.ContactNotFound);
             }
               
             return tcs.Task;

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.OS;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.CustomLabel), typeof(NotfallApp.Droid.CustomLabelRenderer))]
 
 namespace NotfallApp.Droid
 {

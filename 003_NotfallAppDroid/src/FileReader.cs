@@ -10,6 +10,9 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+
+[assembly: Xamarin.Forms.Dependency(typeof(NotfallApp.Droid.FileReader))]
+
 namespace NotfallApp.Droid
 {
     public partial class FileReader : IFileReader

@@ -8,7 +8,7 @@ using Android.Util;
 namespace NotfallApp.Droid
 {
     /// <summary>
-    /// Receives fused location updates and only logs them.
+    /// Receives fused location updates, logs them and hands them to MapProvider's callbacks.
     /// </summary>
     public class FusedLocationProviderCallback : LocationCallback
     {
@@ -25,11 +25,12 @@ namespace NotfallApp.Droid
 
         public override void OnLocationResult(LocationResult result)
         {
-            // A result can hold several locations. Only the first one is logged.
+            // A result can hold several locations. Only the first one is logged and handed on.
             if (result.Locations.Any())
             {
                 var location = result.Locations.First();
                 Log.Debug("FusedLocationProviderCallback", "The latitude is :" + location.Latitude);
+                ((MapProvider)Xamarin.Forms.DependencyService.Get<IMapProvider>()).OnLocationChanged(location);
             }
             else
             {

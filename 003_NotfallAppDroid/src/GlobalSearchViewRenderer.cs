@@ -9,6 +9,8 @@ using Android.Views.InputMethods;
 
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.GlobalSearchView), typeof(NotfallApp.Droid.GlobalSearchViewRenderer))]
+
 namespace NotfallApp.Droid
 {
     /// <summary>

@@ -26,7 +26,7 @@ using Com.Torvarel.Library;
 
 namespace NotfallApp.Droid
 {
-    [Activity(Label = "@string/app_name",Icon = "@mipmap/icon", ConfigurationChanges = ConfigChanges.Orientation, ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(Label = "@string/app_name",Icon = "@mipmap/icon", MainLauncher = true, ConfigurationChanges = ConfigChanges.Orientation, ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : FormsApplicationActivity
     {
         /// <summary>
@@ -73,18 +73,19 @@ namespace NotfallApp.Droid
 
                 locationCallback = new FusedLocationProviderCallback(this);
                 fusedLocationProviderClient = Android.Gms.Location.LocationServices.GetFusedLocationProviderClient(this);
+                fusedLocationProviderClient.RequestLocationUpdatesAsync(locationRequest, locationCallback);
             }
             else
             {
                 fusedLocationProviderClient = null;
             }
             Xamarin.Forms.Forms.Init(this, bundle);
-            LoadApplication(new NoftallApp.App());
-            this.ApplicationContext.ApplicationInfo.LabelRes = Resource.String.app_name;
-            // Torvarel is created after LoadApplication, so any view tracked while the app loads
-            // runs before the "uniqueInstanceID" instance exists.
+            // Torvarel is created before LoadApplication, so views tracked while the app loads
+            // find the "uniqueInstanceID" instance.
             Torvarel.Config config = Torvarel.Config.Create(this.Application, "your-torvarel-account", "your-torvarel-profile", "prod");
             Torvarel.CreateInstance("uniqueInstanceID", config);
+            LoadApplication(new NoftallApp.App());
+            this.ApplicationContext.ApplicationInfo.LabelRes = Resource.String.app_name;
         }
         public FusedLocationProviderClient GetFusedLocationProviderClient()
         {

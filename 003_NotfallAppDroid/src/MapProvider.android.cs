@@ -211,21 +211,21 @@ namespace NotfallApp.Droid
         }
 
         /// <summary>
-        /// With Play Services this does nothing: the callback is not stored and no updates are
-        /// requested. Each call adds another handler, and earlier ones are never removed.
+        /// With Play Services the callback only receives the fused updates MainActivity requested,
+        /// without the meter filter. Each call adds another handler, and earlier ones are never removed.
         /// </summary>
         public void RegisterLocationChangeEvent(Action<NotfallAppLocation> onLocationChanged, int updateFilterInMeter)
         {
             MainActivity mainActivity = (MainActivity)Forms.Context;
             fusedLocationProviderClient = mainActivity.GetFusedLocationProviderClient();
 
+            _onLocationChanged += (object sender, NotfallAppLocationUpdateEventArgs e) =>
+            {
+                onLocationChanged.Invoke(e.Location);
+            };
+
             if (fusedLocationProviderClient == null)
             {
-                _onLocationChanged += (object sender, NotfallAppLocationUpdateEventArgs e) =>
-                {
-                    onLocationChanged.Invoke(e.Location);
-                };
-
                 if (string.IsNullOrEmpty(_locationProvider))
                     OnProviderDisabled(_locationProvider);
                 else
@@ -253,13 +253,13 @@ namespace NotfallApp.Droid
             return _isLocationServiceDisabled;
         }
         /// <summary>
-        /// Throws NullReferenceException if no handler has been registered, because the lookup then
-        /// returns null. RefreshLocation can reach this path.
+        /// Does nothing while no handler has been registered, as when RefreshLocation or a fused
+        /// update comes first.
         /// </summary>
         public void OnLocationChanged(Android.Locations.Location location)
         {
             _isLocationServiceDisabled = false;
-            ((EventHandler<NotfallAppLocationUpdateEventArgs>)listEventDelegates[LocationChangedEventKey])(this,
+            ((EventHandler<NotfallAppLocationUpdateEventArgs>)listEventDelegates[LocationChangedEventKey])?.Invoke(this,
            new NotfallAppLocationUpdateEventArgs()
            {
                Location = location.ToNotfallAppLocation()

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.OS;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.MapWebView), typeof(NotfallApp.Droid.MapWebViewCustomRenderer))]
 
 namespace NotfallApp.Droid
 {

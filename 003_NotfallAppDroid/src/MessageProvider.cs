@@ -3,6 +3,8 @@ using Android.Content;
 using Android.Net;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(NotfallApp.Droid.MessageProvider))]
+
 namespace NotfallApp.Droid
 {
     public class MessageProvider : IMessageProvider

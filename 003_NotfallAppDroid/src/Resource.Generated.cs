@@ -558,13 +558,48 @@ namespace NotfallApp.Droid
 			public const int abc_textfield_search_default_mtrl_alpha = 2130837553;
 			public const int abc_textfield_search_material = 2130837554;
 			public const int ad16 = 2130837555;
-			public const int calendar_bg_selector = 2130837556;
-			public const int design_fab_background = 2130837557;
-			public const int design_snackbar_background = 2130837558;
-			public const int emptyback = 2130837559;
-			public const int icon = 2130837560;
-			public const int notification_template_icon_bg = 2130837561;
-			public const int placeholder = 2130837562;
+			public const int calendar_bg_selector = 2130837559;
+			public const int design_fab_background = 2130837561;
+			public const int design_snackbar_background = 2130837562;
+			public const int emptyback = 2130837565;
+			public const int icon = 2130837576;
+			public const int notification_template_icon_bg = 2130837588;
+			public const int placeholder = 2130837590;
+			public const int aerztlichernotdienst = 2130837556;
+			public const int apotheke = 2130837557;
+			public const int auto = 2130837558;
+			public const int datenschutz = 2130837560;
+			public const int disclosure_icon = 2130837563;
+			public const int einkaufen = 2130837564;
+			public const int essen_zum_mitnehmen = 2130837566;
+			public const int feedback_an_gs = 2130837567;
+			public const int geldautomat = 2130837568;
+			public const int gs_icon_034_taxi = 2130837569;
+			public const int ic_arrow_right_high = 2130837570;
+			public const int ic_category_tierarzt = 2130837571;
+			public const int ic_multiselect_idle = 2130837572;
+			public const int ic_multiselect_selected = 2130837573;
+			public const int ic_multiselect_unavailable = 2130837574;
+			public const int ic_unterkunft_wbra = 2130837575;
+			public const int icon_pin_me = 2130837577;
+			public const int icon_pin_selected = 2130837578;
+			public const int icon_pin_standard = 2130837579;
+			public const int impressum = 2130837580;
+			public const int kleidung = 2130837581;
+			public const int kosmetik = 2130837582;
+			public const int krankenhaus = 2130837583;
+			public const int left = 2130837584;
+			public const int logo = 2130837585;
+			public const int lupe_toolbaritem = 2130837586;
+			public const int nahrungsmittel = 2130837587;
+			public const int nutzungsbedingungen = 2130837589;
+			public const int reichweitenmessung = 2130837591;
+			public const int restaurant = 2130837592;
+			public const int schluessel = 2130837593;
+			public const int settings = 2130837594;
+			public const int tab_in_der_naehe = 2130837595;
+			public const int tab_mehr = 2130837596;
+			public const int ueberdieseapp_info = 2130837597;
 		}
 		public partial class Id
 		{
@@ -747,6 +782,10 @@ namespace NotfallApp.Droid
 			public const int select_dialog_singlechoice_material = 2130903086;
 			public const int support_simple_spinner_dropdown_item = 2130903087;
 			public const int week = 2130903088;
+		}
+		public partial class Mipmap
+		{
+			public const int icon = 2131492864;
 		}
 		public partial class String
 		{

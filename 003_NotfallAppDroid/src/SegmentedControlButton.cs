@@ -13,7 +13,7 @@ namespace NotfallApp.Droid
 	/// RadioButton subclass that is inflated from the SegmentedControlButton layout for each
 	/// segment.
 	/// </summary>
-	public class SegmentedControlButton : RadioButton
+	public class SegmentedControlButton : Android.Widget.RadioButton
 	{
 		public SegmentedControlButton(Context context) : this(context, null) 
 		{

@@ -8,6 +8,8 @@ using Android.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.SegmentedControl), typeof(NotfallApp.Droid.SegmentedControlRenderer))]
+
 namespace NotfallApp.Droid
 {
 	/// <summary>
@@ -40,7 +42,7 @@ namespace NotfallApp.Droid
 					int id = checkedGroup.CheckedRadioButtonId;
 					Android.Views.View radioButton = checkedGroup.FindViewById(id);
 					int radioId = checkedGroup.IndexOfChild(radioButton);
-					string checkedText = ((RadioButton)checkedGroup.GetChildAt(radioId)).Text;
+					string checkedText = ((Android.Widget.RadioButton)checkedGroup.GetChildAt(radioId)).Text;
 
 					e.NewElement.SelectedValue = checkedText;
 				}

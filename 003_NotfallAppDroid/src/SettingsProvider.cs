@@ -2,6 +2,8 @@ using System;
 using Android.Content;
 using Android.Net;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NotfallApp.Droid.SettingsProvider))]
+
 namespace NotfallApp.Droid
 {
     public class SettingsProvider : ISettingsProvider

@@ -1,5 +1,7 @@
 using Android.Content.PM;
 
+[assembly: Xamarin.Forms.Dependency(typeof(NotfallApp.Droid.VersionProvider))]
+
 namespace NotfallApp.Droid
 {
     public class VersionProvider : IVersionProvider

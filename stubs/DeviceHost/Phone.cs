@@ -151,6 +151,8 @@ namespace StandIn.DeviceHost
 			var verb = words [0].ToLowerInvariant ();
 			var arg = words.Length > 1 ? words [1] : null;
 			var dialog = OpenDialog;
+			if (Closed)
+				throw new InvalidOperationException ("the app is closed");
 			switch (verb) {
 			case "yes": case "no": case "answer": case "back" when dialog != null:
 				if (dialog == null)
@@ -166,7 +168,7 @@ namespace StandIn.DeviceHost
 					MainLoop.Invoke (() => dialog.Answer (choice));
 				break;
 			case "quit":
-				MainLoop.Invoke (() => { Activity.PerformPause (); Activity.PerformStop (); Activity.PerformDestroy (); });
+				MainLoop.Invoke (Close);
 				break;
 			case "location":
 				if (arg == "off")
@@ -184,12 +186,26 @@ namespace StandIn.DeviceHost
 			WaitIdle ();
 		}
 
+		/// <summary>True once the activity is finished (back on the first page, or quit).</summary>
+		public bool Closed { get; private set; }
+
+		void Close ()
+		{
+			if (Closed)
+				return;
+			Closed = true;
+			Activity.PerformPause ();
+			Activity.PerformStop ();
+			Activity.PerformDestroy ();
+			Console.WriteLine ("CLOSED " + StandIn.App.PackageName);
+		}
+
 		void Act (string verb, string arg, string text)
 		{
 			switch (verb) {
-			case "tap": screen.Target (arg).Tap (); break;
-			case "type": screen.Target (arg).Type (text ?? ""); break;
-			case "done": screen.Target (arg).Done (); break;
+			case "tap": screen.Pick (arg).Tap (); break;
+			case "type": screen.Pick (arg).Type (text ?? ""); break;
+			case "done": screen.Pick (arg).Done (); break;
 			case "tab": screen.SelectTab (int.Parse (arg)); break;
 			case "scroll": screen.Scroll (); break;
 			case "back": Back (); break;
@@ -203,7 +219,7 @@ namespace StandIn.DeviceHost
 		{
 			Activity.OnBackPressed ();
 			if (Activity.IsFinishing)
-				Console.WriteLine ("(the activity finished: the app is closed; quit)");
+				Close ();
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace StandIn.DeviceHost
 				} catch (Exception e) {
 					Console.WriteLine ("?? " + (e is AggregateException a ? a.InnerException : e).Message);
 				}
-				if (line == "quit")
+				if (phone.Closed)
 					return;
 				Console.Write (phone.Screen ());
 			}

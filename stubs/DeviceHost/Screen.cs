@@ -1,13 +1,14 @@
 // Stand-in for the phone's display and touch: draws the app's current page as text, numbering what a
-// finger can use, and acts on those numbers through Xamarin.Forms' own element controllers. Drawing
-// also does what showing does on a phone: pages on screen appear, list rows appear, a loaded map page
-// answers the script calls made on it.
+// finger can use, and acts on those numbers through Xamarin.Forms' own element controllers or the
+// stand-in's native views (web views, radio groups, text fields). Drawing also does what showing does
+// on a phone: list rows appear, and a loaded map page answers the script calls made on it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
@@ -36,7 +37,6 @@ namespace StandIn.DeviceHost
 		readonly List<Action> due = new List<Action> ();
 		readonly ConditionalWeakTable<ListView, ListState> lists = new ConditionalWeakTable<ListView, ListState> ();
 		readonly ConditionalWeakTable<HybridWebView, MapState> maps = new ConditionalWeakTable<HybridWebView, MapState> ();
-		List<Page> shown = new List<Page> ();
 		TabbedPage tabs;
 		ListView scrollable;
 		VisualElement focused;
@@ -67,16 +67,9 @@ namespace StandIn.DeviceHost
 			var parts = new List<string> ();
 			Walk (top, parts);
 			foreach (var part in parts)
-				sb.AppendLine ("  " + part);
+				sb.AppendLine ("  " + Regex.Replace (part.Trim (), "\\s*\n\\s*", " / "));
 			if (dialog != null)
 				sb.Append (DrawDialog (dialog));
-
-			// Pages that left the screen disappear, pages now on it appear (a phone's renderers do this on attach).
-			foreach (var gone in shown.Except (chain).Reverse ())
-				due.Add (gone.SendDisappearing);
-			foreach (var page in chain.Except (shown))
-				due.Add (page.SendAppearing);
-			shown = chain;
 			return sb.ToString ();
 		}
 
@@ -96,18 +89,30 @@ namespace StandIn.DeviceHost
 			return run.Count > 0;
 		}
 
-		string Mark (Target target, string text)
+		string Mark (Target target, string text) => Mark (target, () => text);
+
+		/// <summary>Numbers the target before its text is drawn, so a row comes before the buttons inside it.</summary>
+		string Mark (Target target, Func<string> text)
 		{
 			targets.Add (target);
-			target.Text = text;
-			return "[" + targets.Count + "] " + text;
+			var n = targets.Count;
+			target.Text = text ();
+			return "[" + n + "] " + target.Text;
 		}
 
-		public Target Target (string which)
+		string Inline (Action<List<string>> walk)
+		{
+			var inner = new List<string> ();
+			walk (inner);
+			return string.Join (" · ", inner.Where (s => !string.IsNullOrWhiteSpace (s)));
+		}
+
+		public Target Pick (string which)
 		{
 			if (int.TryParse (which, out var n) && n >= 1 && n <= targets.Count)
 				return targets [n - 1];
-			return targets.FirstOrDefault (t => which != null && t.Text.IndexOf (which, StringComparison.OrdinalIgnoreCase) >= 0)
+			return targets.FirstOrDefault (t => string.Equals (t.Text.Trim ('[', ']'), which, StringComparison.OrdinalIgnoreCase))
+				?? targets.FirstOrDefault (t => which != null && t.Text.IndexOf (which, StringComparison.OrdinalIgnoreCase) >= 0)
 				?? throw new ArgumentException ("nothing to tap: " + which);
 		}
 
@@ -133,6 +138,15 @@ namespace StandIn.DeviceHost
 		{
 			if (e is VisualElement v && (!v.IsVisible || v.Opacity <= 0))
 				return;
+			if (e is VisualElement visual && Native<Android.Webkit.WebView> (visual) is Android.Webkit.WebView native) {
+				Web (native.Url, native.Html, href => native.Click (native.Links.FirstOrDefault (l => l == href || l.EndsWith (href)) ?? href), parts);
+				return;
+			}
+			if (e is VisualElement segmented && Native<Android.Widget.RadioGroup> (segmented) is Android.Widget.RadioGroup radios) {
+				parts.Add (string.Join ("  ", radios.Children.OfType<Android.Widget.CompoundButton> ().Select (b =>
+					Mark (new Target { Tap = () => radios.Check (b.Id) }, b.Text + (b.Checked ? " (x)" : "")))));
+				return;
+			}
 			var view = e as Xamarin.Forms.View;
 			var taps = view?.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
 			switch (e) {
@@ -154,18 +168,15 @@ namespace StandIn.DeviceHost
 				parts.Add (Mark (new Target { Tap = () => toggle.IsToggled = !toggle.IsToggled }, "switch " + (toggle.IsToggled ? "on" : "off")));
 				return;
 			case WebView web:
-				parts.Add ("web: " + ((web.Source as UrlWebViewSource)?.Url ?? Html ((web.Source as HtmlWebViewSource)?.Html)));
+				Web ((web.Source as UrlWebViewSource)?.Url ?? (web.Source as HtmlWebViewSource)?.BaseUrl, (web.Source as HtmlWebViewSource)?.Html, href => Navigate (web, href), parts);
 				return;
 			}
 			if (taps?.Count > 0) {
-				var inner = new List<string> ();
-				if (e is Label tapLabel)
-					inner.Add (Text (tapLabel));
-				else
-					Children (e, inner);
-				var text = string.Join (" · ", inner.Where (s => !string.IsNullOrWhiteSpace (s)));
 				var image = ((IElementController)e).Descendants ().Prepend (e).OfType<Xamarin.Forms.Image> ().FirstOrDefault ();
-				parts.Add (Mark (new Target { Tap = () => taps.ForEach (t => t.SendTapped (view)) }, text.Length > 0 ? text : image != null ? Image (image.Source) : "(tap)"));
+				parts.Add (Mark (new Target { Tap = () => taps.ForEach (t => t.SendTapped (view)) }, () => {
+					var text = Inline (inner => { if (e is Label tapLabel) inner.Add (Text (tapLabel)); else Children (e, inner); });
+					return text.Length > 0 ? text : image != null ? Image (image.Source) : "(tap)";
+				}));
 				return;
 			}
 			if (e is Label label) {
@@ -184,12 +195,12 @@ namespace StandIn.DeviceHost
 				Walk (child, parts);
 		}
 
+		/// <summary>The page's visible text, shortened.</summary>
 		static string Html (string html)
 		{
-			if (html == null)
-				return "(empty)";
-			var h1 = System.Text.RegularExpressions.Regex.Match (html, "<h1[^>]*>(.*?)</h1>", System.Text.RegularExpressions.RegexOptions.Singleline);
-			return "html " + (h1.Success ? "\"" + h1.Groups [1].Value.Trim () + "\" " : "") + "(" + html.Length + " chars)";
+			var text = Regex.Replace (Regex.Replace (html ?? "", "<(head|script|style)[^>]*>.*?</\\1>", " ", RegexOptions.Singleline | RegexOptions.IgnoreCase), "<[^>]*>", " ");
+			text = Regex.Replace (System.Net.WebUtility.HtmlDecode (text), "\\s+", " ").Trim ();
+			return text.Length > 300 ? text.Substring (0, 300) + "…" : text;
 		}
 
 		void Focus (VisualElement element)
@@ -202,14 +213,46 @@ namespace StandIn.DeviceHost
 			((IVisualElementController)element).SetValueFromRenderer (VisualElement.IsFocusedPropertyKey, true);
 		}
 
+		/// <summary>The keyboard's action key, on the native text field when the element has one.</summary>
 		static void Complete (InputView input)
 		{
-			switch (input) {
-			case NotfallApp.BaseEntry entry: entry.InvokeCompleted (); break;
-			case Entry entry: ((IEntryController)entry).SendCompleted (); break;
-			case Editor editor: ((IEditorController)editor).SendCompleted (); break;
-			case SearchBar bar: ((ISearchBarController)bar).OnSearchButtonPressed (); break;
+			var field = Native<Android.Widget.TextView> (input);
+			if (field != null)
+				field.OnEditorAction (field.ImeOptions);
+			else if (input is Xamarin.Forms.Entry entry)
+				((IEntryController)entry).SendCompleted ();
+		}
+
+		/// <summary>The element's own native view (inside its renderer, not its children's).</summary>
+		static T Native<T> (VisualElement element) where T : Android.Views.View => Find<T> (StandIn.Platform.GetRenderer (element)?.View, true);
+
+		static T Find<T> (Android.Views.View view, bool root) where T : Android.Views.View
+		{
+			if (view is T found)
+				return found;
+			if (!root && view is Xamarin.Forms.Platform.Android.IVisualElementRenderer)
+				return null;
+			return (view as Android.Views.ViewGroup)?.Children.Select (c => Find<T> (c, false)).FirstOrDefault (c => c != null);
+		}
+
+		/// <summary>A web page: its address, its heading and its links, each tapped through open (the page's client).</summary>
+		void Web (string url, string html, Action<string> open, List<string> parts)
+		{
+			parts.Add ("web: " + (url?.Length > 100 ? url.Substring (0, 100) + "…" : url) + " " + Html (html));
+			foreach (Match a in Regex.Matches (html ?? "", "<a\\s[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>", RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
+				var href = System.Net.WebUtility.HtmlDecode (a.Groups [1].Value);
+				var label = Regex.Replace (a.Groups [2].Value, "<[^>]*>", "").Trim ();
+				parts.Add ("  " + Mark (new Target { Tap = () => open (href) }, (label.Length > 0 ? label + " -> " : "") + (href.Length > 80 ? href.Substring (0, 80) + "…" : href)));
 			}
+		}
+
+		/// <summary>A Forms web view without a native one: a link is offered to Navigating and, unless cancelled, opened in the view.</summary>
+		static void Navigate (WebView web, string url)
+		{
+			var args = new WebNavigatingEventArgs (WebNavigationEvent.NewPage, web.Source, url);
+			((IWebViewController)web).SendNavigating (args);
+			if (!args.Cancel)
+				web.Source = new UrlWebViewSource { Url = url };
 		}
 
 		void List (ListView list, List<string> parts)
@@ -231,15 +274,12 @@ namespace StandIn.DeviceHost
 			if (state.Offset >= rows.Count)
 				state.Offset = 0;
 			foreach (var (cell, group, index) in rows.Skip (state.Offset).Take (RowsShown)) {
-				var inner = new List<string> ();
-				Cell (cell, inner);
-				var text = string.Join (" · ", inner.Where (s => !string.IsNullOrWhiteSpace (s)));
 				if (index < 0) {
-					parts.Add ("-- " + text);
+					parts.Add ("-- " + Inline (inner => Cell (cell, inner)));
 					continue;
 				}
-				var actions = cell.ContextActions.Select (m => " " + Mark (new Target { Tap = ((IMenuItemController)m).Activate }, m.Text));
-				parts.Add (Mark (new Target { Tap = () => list.NotifyRowTapped (group, index, cell) }, text) + string.Concat (actions));
+				parts.Add (Mark (new Target { Tap = () => list.NotifyRowTapped (group, index, cell) }, () => Inline (inner => Cell (cell, inner)))
+					+ string.Concat (cell.ContextActions.Select (m => " " + Mark (new Target { Tap = ((IMenuItemController)m).Activate }, m.Text))));
 				if (cell.BindingContext != null && state.Appeared.Add (cell.BindingContext))
 					due.Add (() => { cell.SendAppearing (); list.SendCellAppearing (cell); });
 			}

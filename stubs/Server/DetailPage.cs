@@ -51,6 +51,13 @@ namespace StandIn
         }
 
         /// <summary>The page a gs:map link opens: the place's name and coordinates.</summary>
+        /// <summary>The route page (RoutePage and startnavigation load the maps URL with daddr).</summary>
+        public static Answer Route(NameValueCollection q)
+        {
+            return Answer.Html("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Route</title></head><body><h1>Route</h1><p id=\"destination\">"
+                + H(q["daddr"]) + "</p></body></html>");
+        }
+
         public static Answer Map(NameValueCollection q)
         {
             return Answer.Html("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Karte</title></head><body><h1>" + H(q["name"] ?? "Karte")

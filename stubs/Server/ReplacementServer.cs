@@ -104,6 +104,7 @@ namespace StandIn
                 case "xdat": return XdatApi.Handle(segs, query);
                 case "svc": return PharmacyApi.Handle(query, rawUrl);
                 case "karte": return DetailPage.Map(query);
+                case "maps": return DetailPage.Route(query);
                 case "wp-content": return new Answer { Type = "image/png", Body = Pin(segs.Last()) };
                 case "MapAPI-1.1": return Answer.Text("// Replacement map script (stand-in for the map service).\nwindow.MapAPI = { version: '1.1', ready: true };\n", "application/javascript");
                 default: return segs.Length == 1 ? DetailPage.Page(segs[0]) : Answer.Html("<p>Nicht gefunden</p>", 404);

@@ -9,7 +9,6 @@ namespace Android
 			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
 			public const string ReadContacts = "android.permission.READ_CONTACTS";
 			public const string WriteContacts = "android.permission.WRITE_CONTACTS";
-			public const string Internet = "android.permission.INTERNET";
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for Google Play Services Location (Xamarin.GooglePlayServices.Location): the fused
 // location provider, answering from the device state's location; requested updates are delivered
-// on the main loop at once and whenever the host moves the device or switches location.
+// on the main loop at once and whenever the host moves the device, switches location or a location
+// permission is granted; nothing is delivered without a location permission.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -71,6 +72,10 @@ namespace Android.Gms.Location
 
 		static void Deliver (LocationCallback callback)
 		{
+			// Nothing reaches the app before it holds a location permission.
+			var granted = StandIn.Device.Current.Permissions.Granted;
+			if (!granted.Contains (Manifest.Permission.AccessFineLocation) && !granted.Contains (Manifest.Permission.AccessCoarseLocation))
+				return;
 			var now = Current;
 			callback.OnLocationAvailability (new LocationAvailability { IsLocationAvailable = now != null });
 			if (now != null)

@@ -1,8 +1,7 @@
 // Stand-in for Xamarin.Forms.Platform.Android's Platform: the window holding the main page's
-// renderer tree, renderer creation through Xamarin.Forms' Registrar, and alerts and action sheets
-// kept for the screen to show and answer. The device host reads the screen from here.
+// renderer tree and renderer creation through Xamarin.Forms' Registrar. The device host reads the
+// screen from here (alerts and action sheets reach it through Xamarin.Forms' MessagingCenter).
 using System;
-using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
@@ -11,8 +10,6 @@ namespace StandIn
 {
 	public static class Platform
 	{
-		static readonly object subscriber = new object ();
-
 		public static readonly BindableProperty RendererProperty =
 			BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null);
 
@@ -21,33 +18,20 @@ namespace StandIn
 
 		public static Page RootPage { get; private set; }
 
-		/// <summary>The page on screen: the top modal page or the root, down through current pages.</summary>
+		/// <summary>The page on screen: the root page, down through current pages (tab, navigation top).</summary>
 		public static Page CurrentPage {
 			get {
-				var stack = RootPage?.Navigation.ModalStack;
-				Page page = stack != null && stack.Count > 0 ? stack [stack.Count - 1] : RootPage;
+				var page = RootPage;
 				while (page is IPageContainer<Page> container && container.CurrentPage != null)
 					page = container.CurrentPage;
 				return page;
 			}
 		}
 
-		/// <summary>The open alert and action sheet; answer with SetResult, which closes them.</summary>
-		public static AlertArguments Alert { get; private set; }
-		public static ActionSheetArguments ActionSheet { get; private set; }
-
 		internal static void Init ()
 		{
 			Window = new Android.Views.ViewGroup (Forms.Context);
 			Window.DispatchAttachedToWindow (true);
-			MessagingCenter.Subscribe<Page, AlertArguments> (subscriber, Page.AlertSignalName, (page, args) => {
-				Alert = args;
-				args.Result.Task.ContinueWith (t => { if (Alert == args) Alert = null; });
-			});
-			MessagingCenter.Subscribe<Page, ActionSheetArguments> (subscriber, Page.ActionSheetSignalName, (page, args) => {
-				ActionSheet = args;
-				args.Result.Task.ContinueWith (t => { if (ActionSheet == args) ActionSheet = null; });
-			});
 		}
 
 		public static IVisualElementRenderer GetRenderer (BindableObject element) => (IVisualElementRenderer)element?.GetValue (RendererProperty);
@@ -58,6 +42,8 @@ namespace StandIn
 			var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer> (element) ?? Stock (element);
 			renderer.SetElement (element);
 			element.SetValue (RendererProperty, renderer);
+			// (device host) As Android's Platform.SetRenderer: the element is on a platform now, so its pending DisplayAlert runs.
+			((IVisualElementController)element).IsPlatformEnabled = true;
 			return renderer;
 		}
 
@@ -84,10 +70,6 @@ namespace StandIn
 		/// <summary>The back key: the current navigation pops, or false when there is nothing to go back to.</summary>
 		public static bool OnBackPressed ()
 		{
-			if (RootPage?.Navigation.ModalStack.Count > 0) {
-				RootPage.Navigation.PopModalAsync ();
-				return true;
-			}
 			return RootPage?.SendBackButtonPressed () ?? false;
 		}
 	}

@@ -63,6 +63,8 @@ namespace StandIn
 				foreach (var p in permissions)
 					if (!IsGranted (p))
 						Permissions.Granted.Add (p);
+			if (grant && Array.Exists (permissions, p => p.Contains ("LOCATION")))
+				LocationChanged?.Invoke ();
 			return grant;
 		}
 

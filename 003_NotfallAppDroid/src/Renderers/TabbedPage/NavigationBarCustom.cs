@@ -14,6 +14,8 @@ using TColor = Android.Graphics.Color;
 using PlatformColor = Android.Graphics.Color;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.NavigationPage), typeof(NotfallApp.Droid.Renderers.TabbedPage.NavigationBarCustom))]
+
 namespace NotfallApp.Droid.Renderers.TabbedPage
 {
     public class NavigationBarCustom : Xamarin.Forms.Platform.Android.NavigationRenderer

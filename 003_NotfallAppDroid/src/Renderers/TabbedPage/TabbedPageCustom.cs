@@ -11,6 +11,8 @@ using Java.Lang;
 using Android.App;
 using Android.Util;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.TabbedPage), typeof(NotfallApp.Droid.Renderers.TabbedPage.TabbedPageCustom))]
+
 namespace NotfallApp.Droid.Renderers.TabbedPage
 {
     public class TabbedPageCustom : Xamarin.Forms.Platform.Android.TabbedRenderer
@@ -62,7 +64,7 @@ namespace NotfallApp.Droid.Renderers.TabbedPage
                 ImageView imageView = (ImageView)view.FindViewWithTag("imageView");
                 TextView textView = (TextView)view.FindViewWithTag("textView");
 
-                if (NotfallApp.CurrentPage.LogoVisible)
+                if (NoftallApp.CurrentPage.LogoVisible)
                 {
                     imageView.Visibility = ViewStates.Visible;
                     // Invisible rather than Gone, so the hidden view keeps its space and the

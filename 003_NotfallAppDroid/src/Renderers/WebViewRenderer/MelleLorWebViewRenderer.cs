@@ -4,6 +4,8 @@ using NotfallApp.Droid.Renderers.WebViewRenderer;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NotfallApp.MelleLorWebView), typeof(NotfallApp.Droid.Renderers.WebViewRenderer.MelleLorWebViewRenderer))]
+
 namespace NotfallApp.Droid.Renderers.WebViewRenderer
 {
     public class MelleLorWebViewRenderer : ViewRenderer<MelleLorWebView, Android.Webkit.WebView>

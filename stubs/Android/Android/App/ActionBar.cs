@@ -30,7 +30,9 @@ namespace Android.App
 		public void SetCustomView (View view, LayoutParams layoutParams)
 		{
 			view.LayoutParameters = layoutParams;
+			CustomView?.DispatchAttachedToWindow (false);
 			CustomView = view;
+			view.DispatchAttachedToWindow (true);
 		}
 
 		public Tab GetTabAt (int index) => index < Tabs.Count ? Tabs [index] : null;

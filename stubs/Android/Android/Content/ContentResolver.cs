@@ -62,7 +62,6 @@ namespace Android.Content
 		readonly Dictionary<string, string> values = new Dictionary<string, string> ();
 
 		public void Put (string key, string value) { values [key] = value; }
-		public string GetAsString (string key) => values.TryGetValue (key, out var v) ? v : null;
 
 		public override string ToString () => "{" + string.Join (", ", values.Select (v => v.Key + "=" + v.Value)) + "}";
 	}

@@ -35,7 +35,6 @@ namespace Android.Content
 		public Intent PutExtra (string name, string value) { Extras [name] = value; return this; }
 		public Intent PutExtra (string name, string[] value) { Extras [name] = value; return this; }
 		public Intent PutParcelableArrayListExtra (string name, IList<IParcelable> value) { Extras [name] = value; return this; }
-		public string GetStringExtra (string name) => Extras.TryGetValue (name, out var v) ? v as string : null;
 
 		static string Show (object value)
 		{

@@ -10,7 +10,6 @@ namespace Android.Database
 		bool MoveToNext ();
 		int GetColumnIndex (string columnName);
 		string GetString (int columnIndex);
-		int Count { get; }
 		void Close ();
 	}
 
@@ -26,7 +25,6 @@ namespace Android.Database
 			this.rows = rows.ToList ();
 		}
 
-		public int Count => rows.Count;
 		public bool MoveToFirst () => (position = 0) < rows.Count;
 		public bool MoveToNext () => ++position < rows.Count;
 		public int GetColumnIndex (string columnName) => System.Array.IndexOf (columns, columnName);

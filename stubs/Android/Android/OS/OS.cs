@@ -1,7 +1,5 @@
-// Stand-in for Android.OS (Mono.Android): Bundle, IParcelable, Build.VERSION (SDK level from the
-// device state) and Looper.
-using System.Collections.Generic;
-
+// Stand-in for Android.OS (Mono.Android): Bundle, IParcelable and Build.VERSION (SDK level from the
+// device state).
 namespace Android.OS
 {
 	public interface IParcelable : Android.Runtime.IJavaObject
@@ -10,12 +8,6 @@ namespace Android.OS
 
 	public class Bundle : Java.Lang.Object
 	{
-	}
-
-	public class Looper : Java.Lang.Object
-	{
-		public static Looper MainLooper { get; } = new Looper ();
-		public static Looper MyLooper () => MainLooper;
 	}
 
 	public enum BuildVersionCodes { M = 23, O = 26, P = 28 }

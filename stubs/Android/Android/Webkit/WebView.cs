@@ -59,7 +59,8 @@ namespace Android.Webkit
 			const string assets = "file:///android_asset/";
 			if (url.StartsWith (assets))
 				return File.ReadAllTextAsync (Path.Combine (StandIn.App.Dir, "Assets", url.Substring (assets.Length)));
-			return http.GetStringAsync (Rewrite (url));
+			// Like a browser, the page shows whatever the server answers, error pages included.
+			return http.GetAsync (Rewrite (url)).ContinueWith (t => t.Result.Content.ReadAsStringAsync ()).Unwrap ();
 		}
 
 		static string Resolve (string page, string href)

@@ -89,7 +89,6 @@ namespace Android.Widget
 		public sealed class ScaleType : Java.Lang.Object
 		{
 			public static ScaleType FitStart { get; } = new ScaleType ();
-			public static ScaleType FitCenter { get; } = new ScaleType ();
 		}
 	}
 

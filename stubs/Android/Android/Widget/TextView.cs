@@ -60,8 +60,6 @@ namespace Android.Widget
 	{
 		public RadioButton (Context context) : this (context, null, 0) { }
 		public RadioButton (Context context, IAttributeSet attrs) : this (context, attrs, 0) { }
-		public RadioButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { DefStyleAttr = defStyleAttr; }
-
-		public int DefStyleAttr { get; }
+		public RadioButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 	}
 }
