@@ -31,13 +31,15 @@ namespace StandIn.DeviceHost
 		public Android.App.Application Application { get; private set; }
 		public Dialog OpenDialog { get { lock (dialogs) return dialogs.FirstOrDefault (); } }
 
-		/// <summary>Starts the replacement server (unless NOTFALL_SERVER is set), loads the device state and launches the app.</summary>
+		/// <summary>
+		/// Starts the replacement server (unless NOTFALL_SERVER is set), loads the device state afresh (deviceFile,
+		/// else NOTFALL_DEVICE, else device.json beside the host) and launches the app; returns once it has settled.
+		/// </summary>
 		public static Phone Start (string deviceFile = null)
 		{
-			if (deviceFile != null) {
+			if (deviceFile != null)
 				Environment.SetEnvironmentVariable ("NOTFALL_DEVICE", Path.GetFullPath (deviceFile));
-				StandIn.Device.Current = StandIn.Device.Load (Path.GetFullPath (deviceFile));
-			}
+			StandIn.Device.Current = StandIn.Device.Load (Environment.GetEnvironmentVariable ("NOTFALL_DEVICE") ?? Path.Combine (AppContext.BaseDirectory, "device.json"));
 			if (string.IsNullOrEmpty (Environment.GetEnvironmentVariable ("NOTFALL_SERVER")))
 				Environment.SetEnvironmentVariable ("NOTFALL_SERVER", ReplacementServer.Start ());
 			var phone = new Phone ();
@@ -117,12 +119,15 @@ namespace StandIn.DeviceHost
 			return Ask ("Zugriff erlauben? " + string.Join (", ", permissions), new[] { "Zulassen" }, "Ablehnen") == 0;
 		}
 
-		/// <summary>Waits until the main loop has settled or a blocking dialog waits for an answer.</summary>
-		public bool WaitIdle (int timeoutMs = 20000)
+		/// <summary>
+		/// Waits until the main loop has had nothing to do for quietMs (a delay the app awaits, such as the
+		/// search field's one second before suggestions, needs a longer quiet) or a blocking dialog waits for an answer.
+		/// </summary>
+		public bool WaitIdle (int quietMs = 300, int timeoutMs = 20000)
 		{
 			var end = Environment.TickCount64 + timeoutMs;
 			do {
-				if (OpenDialog?.Blocking == true || MainLoop.WaitIdle (300, 100)) {
+				if (OpenDialog?.Blocking == true || MainLoop.WaitIdle (quietMs, 100)) {
 					if (OpenDialog?.Blocking == true || !MainLoop.Invoke (screen.Settle))
 						return true;
 				}
@@ -157,7 +162,7 @@ namespace StandIn.DeviceHost
 			case "yes": case "no": case "answer": case "back" when dialog != null:
 				if (dialog == null)
 					throw new InvalidOperationException ("no dialog is open");
-				int choice = verb == "yes" ? 0 : verb == "answer" ? int.Parse (arg) - 1 : -1;
+				int choice = verb == "answer" ? int.Parse (arg) - 1 : verb == "yes" && dialog.Choices.Length > 0 ? 0 : -1;
 				if (choice >= dialog.Choices.Length)
 					throw new ArgumentException ("no such answer: " + arg);
 				lock (dialogs)
@@ -180,10 +185,10 @@ namespace StandIn.DeviceHost
 			default:
 				if (dialog != null)
 					throw new InvalidOperationException ("a dialog is open: answer it (yes, no, answer N, back)");
-				MainLoop.Invoke (() => Act (verb, arg, words.Length > 2 ? words [2] : null));
+				MainLoop.Invoke (() => Act (verb, arg, words.Length > 2 ? words [2] : null, command.Trim ().Substring (words [0].Length).Trim ()));
 				break;
 			}
-			WaitIdle ();
+			WaitIdle (verb == "type" ? 1500 : 300);
 		}
 
 		/// <summary>True once the activity is finished (back on the first page, or quit).</summary>
@@ -194,18 +199,20 @@ namespace StandIn.DeviceHost
 			if (Closed)
 				return;
 			Closed = true;
+			MessagingCenter.Unsubscribe<Page, AlertArguments> (this, Page.AlertSignalName);
+			MessagingCenter.Unsubscribe<Page, ActionSheetArguments> (this, Page.ActionSheetSignalName);
 			Activity.PerformPause ();
 			Activity.PerformStop ();
 			Activity.PerformDestroy ();
 			Console.WriteLine ("CLOSED " + StandIn.App.PackageName);
 		}
 
-		void Act (string verb, string arg, string text)
+		void Act (string verb, string arg, string text, string rest)
 		{
 			switch (verb) {
-			case "tap": screen.Pick (arg).Tap (); break;
+			case "tap": screen.Pick (rest).Tap (); break;
 			case "type": screen.Pick (arg).Type (text ?? ""); break;
-			case "done": screen.Pick (arg).Done (); break;
+			case "done": screen.Pick (rest).Done (); break;
 			case "tab": screen.SelectTab (int.Parse (arg)); break;
 			case "scroll": screen.Scroll (); break;
 			case "back": Back (); break;

@@ -20,7 +20,7 @@ namespace StandIn.DeviceHost
 				try {
 					phone.Do (line);
 				} catch (Exception e) {
-					Console.WriteLine ("?? " + (e is AggregateException a ? a.InnerException : e).Message);
+					Console.WriteLine ("?? " + e.Message);
 				}
 				if (phone.Closed)
 					return;

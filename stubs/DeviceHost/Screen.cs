@@ -111,7 +111,7 @@ namespace StandIn.DeviceHost
 		{
 			if (int.TryParse (which, out var n) && n >= 1 && n <= targets.Count)
 				return targets [n - 1];
-			return targets.FirstOrDefault (t => string.Equals (t.Text.Trim ('[', ']'), which, StringComparison.OrdinalIgnoreCase))
+			return targets.FirstOrDefault (t => string.Equals (t.Text.Trim ('[', ']', '_'), which, StringComparison.OrdinalIgnoreCase))
 				?? targets.FirstOrDefault (t => which != null && t.Text.IndexOf (which, StringComparison.OrdinalIgnoreCase) >= 0)
 				?? throw new ArgumentException ("nothing to tap: " + which);
 		}
@@ -132,17 +132,24 @@ namespace StandIn.DeviceHost
 
 		static string Image (ImageSource source) => "(" + ((source as FileImageSource)?.File ?? "image") + ")";
 
-		static string Text (Label label) => label.FormattedText != null ? string.Concat (label.FormattedText.Spans.Select (s => s.Text)) : label.Text;
+		/// <summary>A label's text, _underlined_ when its native view paints it so.</summary>
+		static string Text (Label label)
+		{
+			var text = label.FormattedText != null ? string.Concat (label.FormattedText.Spans.Select (s => s.Text)) : label.Text;
+			var native = Native<Android.Widget.TextView> (label);
+			return native != null && native.PaintFlags.HasFlag (Android.Graphics.PaintFlags.UnderlineText) && !string.IsNullOrEmpty (text) ? "_" + text + "_" : text;
+		}
 
 		void Walk (Element e, List<string> parts)
 		{
-			if (e is VisualElement v && (!v.IsVisible || v.Opacity <= 0))
+			var visual = e as VisualElement;
+			if (visual != null && (!visual.IsVisible || visual.Opacity <= 0))
 				return;
-			if (e is VisualElement visual && Native<Android.Webkit.WebView> (visual) is Android.Webkit.WebView native) {
+			if (visual != null && Native<Android.Webkit.WebView> (visual) is Android.Webkit.WebView native) {
 				Web (native.Url, native.Html, href => native.Click (native.Links.FirstOrDefault (l => l == href || l.EndsWith (href)) ?? href), parts);
 				return;
 			}
-			if (e is VisualElement segmented && Native<Android.Widget.RadioGroup> (segmented) is Android.Widget.RadioGroup radios) {
+			if (visual != null && Native<Android.Widget.RadioGroup> (visual) is Android.Widget.RadioGroup radios) {
 				parts.Add (string.Join ("  ", radios.Children.OfType<Android.Widget.CompoundButton> ().Select (b =>
 					Mark (new Target { Tap = () => radios.Check (b.Id) }, b.Text + (b.Checked ? " (x)" : "")))));
 				return;
@@ -285,7 +292,7 @@ namespace StandIn.DeviceHost
 			}
 			var more = rows.Count - state.Offset - RowsShown;
 			if (more > 0 || state.Offset > 0) {
-				parts.Add ("… " + Math.Max (0, more) + " more rows (scroll)");
+				parts.Add (more > 0 ? "… " + more + " more rows (scroll)" : "… end of the list (scroll: back to the top)");
 				scrollable = scrollable ?? list;
 			}
 		}
@@ -312,7 +319,7 @@ namespace StandIn.DeviceHost
 				state.Answered = map.JsCalls.Count;
 				due.Add (map.OnLoadFinished);
 			}
-			var calls = map.JsCalls.Select (c => (name: c.Substring (0, c.IndexOf ('(')), args: JArray.Parse ("[" + c.Substring (c.IndexOf ('(') + 1).TrimEnd (')') + "]"))).ToList ();
+			var calls = map.JsCalls.Select (c => (name: c.Substring (0, c.IndexOf ('(')), args: JArray.Parse ("[" + c.Substring (c.IndexOf ('(') + 1, c.Length - c.IndexOf ('(') - 2) + "]"))).ToList ();
 			var (_, center) = calls.LastOrDefault (c => c.name == "setCenterPosition");
 			var (_, me) = calls.LastOrDefault (c => c.name == "setMePosition");
 			var (_, selected) = calls.LastOrDefault (c => c.name == "setSelectedPinIconBySubscriberId");

@@ -76,7 +76,7 @@ namespace StandIn
 				done.Wait ();
 			}
 			if (error != null)
-				throw new AggregateException (error);
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (error).Throw ();
 			return result;
 		}
 
