@@ -72,8 +72,8 @@ namespace Plugin.Settings
 
 		Dictionary<string, string> Values()
 		{
-			if (_values == null)
-				_values = File.Exists(_path) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(_path)) ?? new Dictionary<string, string>() : new Dictionary<string, string>();
+			// Read afresh each time: the file is the phone's storage, so a value written by an earlier run counts.
+			_values = File.Exists(_path) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(_path)) ?? new Dictionary<string, string>() : new Dictionary<string, string>();
 			return _values;
 		}
 	}
