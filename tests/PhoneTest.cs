@@ -21,6 +21,8 @@ namespace NotfallApp.Tests
 		{
 			Environment.SetEnvironmentVariable ("NOTFALL_SETTINGS", SettingsFile);
 			Console.SetOut (writer);
+			// The test thread blocks while the app runs: enough pool threads that its network calls never wait for one.
+			System.Threading.ThreadPool.SetMinThreads (16, 16);
 		}
 
 		protected Phone Phone;

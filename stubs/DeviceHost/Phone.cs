@@ -42,6 +42,13 @@ namespace StandIn.DeviceHost
 			StandIn.Device.Current = StandIn.Device.Load (Environment.GetEnvironmentVariable ("NOTFALL_DEVICE") ?? Path.Combine (AppContext.BaseDirectory, "device.json"));
 			if (string.IsNullOrEmpty (Environment.GetEnvironmentVariable ("NOTFALL_SERVER")))
 				Environment.SetEnvironmentVariable ("NOTFALL_SERVER", ReplacementServer.Start ());
+			// A launch is a new process: the app's DependencyService singletons (MapProvider keeps its activity) start afresh.
+			var dependencies = (System.Collections.IDictionary)typeof (DependencyService).GetField ("DependencyImplementations", BindingFlags.NonPublic | BindingFlags.Static).GetValue (null);
+			foreach (var data in dependencies.Values)
+				data?.GetType ().GetProperty ("GlobalInstance").SetValue (data, null);
+			// So do the settings the app keeps in memory (NotfallAppSettings' caches): read again from the settings file.
+			foreach (var field in Assembly.Load ("NotfallApp").GetType ("NotfallApp.NotfallAppSettings").GetFields (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
+				field.SetValue (null, null);
 			var phone = new Phone ();
 			MainLoop.Start ();
 			MainLoop.Invoke (phone.Launch);

@@ -288,7 +288,7 @@ namespace StandIn.DeviceHost
 				parts.Add (Mark (new Target { Tap = () => list.NotifyRowTapped (group, index, cell) }, () => Inline (inner => Cell (cell, inner)))
 					+ string.Concat (cell.ContextActions.Select (m => " " + Mark (new Target { Tap = ((IMenuItemController)m).Activate }, m.Text))));
 				if (cell.BindingContext != null && state.Appeared.Add (cell.BindingContext))
-					due.Add (() => { cell.SendAppearing (); list.SendCellAppearing (cell); });
+					due.Add (cell.SendAppearing); // Cell.SendAppearing raises the ListView's ItemAppearing itself
 			}
 			var more = rows.Count - state.Offset - RowsShown;
 			if (more > 0 || state.Offset > 0) {

@@ -1,0 +1,87 @@
+using System.IO;
+using Xunit;
+
+namespace NotfallApp.Tests
+{
+	public class DetailPageTests : PhoneTest
+	{
+		static void SaveFavourites (params string[] ids)
+		{
+			File.WriteAllText (SettingsFile, "{\"FAVORITE_LIST\":\"[" + string.Join (",", System.Array.ConvertAll (ids, id => "\\\"" + id + "\\\"")) + "]\"}");
+		}
+
+		string OpenFavourites ()
+		{
+			Start ();
+			Do ("tab 2");
+			return Do ("tap Favoriten");
+		}
+
+		[Fact]
+		public void TheDetailPageOfAnEntryLoadsItsWebPageWhoseLinksOpenPagesAndIntents ()
+		{
+			SaveFavourites ("K1001");
+			OpenFavourites ();
+			var screen = Do ("tap Dom-Apotheke");
+			Assert.Contains ("web: http://details.directory.example/K1001?webview=true&callable=true Dom-Apotheke Apotheken", screen);
+
+			Assert.Contains ("== Route", screen = Do ("tap Route ->"));
+			Assert.Contains ("web: http://maps.google.com/maps?daddr=Komödienstraße 5, 50667 Köln", screen);
+			Do ("back");
+			Assert.Contains ("web: http://webview.verzeichnis.example/karte?lat=50.9408&lon=6.956&name=Dom-Apotheke", Do ("tap Karte ->"));
+			Do ("back");
+			Assert.Contains ("web: http://www.dom-apotheke.example", Do ("tap Webseite in der App ->"));
+			Do ("back");
+			Do ("tap Webseite ->");
+			Do ("tap Navigation starten ->");
+			Do ("tap E-Mail schreiben ->");
+			Do ("tap Ins Adressbuch ->");
+			Assert.Contains ("INTENT android.intent.action.VIEW http://www.dom-apotheke.example/ {}", Output);
+			Assert.Contains ("INTENT android.intent.action.VIEW http://maps.google.com/maps?daddr=Komödienstraße 5, 50667 Köln {}", Output);
+			Assert.Contains ("INTENT android.intent.action.SEND - type=message/rfc822 {android.intent.extra.EMAIL=[info@dom-apotheke.example]", Output);
+			Assert.Contains ("INTENT android.intent.action.INSERT - type=vnd.android.cursor.dir/contact {name=Dom-Apotheke, email=info@dom-apotheke.example, phone=0221 9990101", Output);
+
+			screen = Do ("tap Rhein-Apotheke (0.6 km)");
+			Assert.Contains ("web: http://details.directory.example/K1002?webview=true&callable=true Rhein-Apotheke", screen);
+		}
+
+		[Fact]
+		public void AFavouriteAddedOrRemovedOnTheDetailPageIsKeptAfterARestart ()
+		{
+			SaveFavourites ("K1001");
+			OpenFavourites ();
+			Do ("tap Dom-Apotheke");
+			Assert.Contains ("Zu Favoriten hinzufügen", Do ("tap Rhein-Apotheke (0.6 km)"));
+			Assert.Contains ("Aus Favoriten entfernen", Do ("tap Zu Favoriten hinzufügen"));
+			Do ("back");
+			Assert.Contains ("Rhein-Apotheke · Hohe Straße 88", Do ("back"));
+			Do ("quit");
+
+			var screen = OpenFavourites ();
+			Assert.Contains ("Dom-Apotheke · Komödienstraße 5", screen);
+			Do ("tap Rhein-Apotheke");
+			Assert.Contains ("Zu Favoriten hinzufügen", Do ("tap Aus Favoriten entfernen"));
+			Do ("quit");
+
+			screen = OpenFavourites ();
+			Assert.Contains ("Dom-Apotheke · Komödienstraße 5", screen);
+			Assert.DoesNotContain ("Rhein-Apotheke", screen);
+		}
+
+		[Fact]
+		public void TheFavouritesAreListedByIdDeletedWithLoeschenAndOpenTheirTrackedDetailPage ()
+		{
+			SaveFavourites ("K1001", "B1002");
+			var screen = OpenFavourites ();
+			Assert.Contains ("[2] Dom-Apotheke · Komödienstraße 5 · 50667 Köln · Jetzt ", screen);
+			Assert.Contains ("[4] Beethoven-Apotheke · Bonngasse 15 · 53111 Bonn · Jetzt ", screen);
+
+			screen = Do ("tap 3");
+			Assert.DoesNotContain ("Dom-Apotheke", screen);
+			Assert.Contains ("[\\\"B1002\\\"]", File.ReadAllText (SettingsFile));
+
+			Assert.Contains ("web: http://details.directory.example/B1002?", Do ("tap Beethoven-Apotheke"));
+			Assert.Contains ("dispatch view \"notfall-app.favoriten.Beethoven-Apotheke\" {wipe_code=Detailseite, ivw_code=Detailseite}", Output);
+		}
+	}
+}
