@@ -46,7 +46,7 @@ namespace NotfallApp.Tests
 		}
 
 		[Fact]
-		public void AFavouriteAddedOrRemovedOnTheDetailPageIsKeptAfterARestart ()
+		public void AFavouriteAddedOnTheDetailPageIsListedAndKeptAfterARestartAndCanBeRemovedThere ()
 		{
 			SaveFavourites ("K1001");
 			OpenFavourites ();
@@ -57,15 +57,11 @@ namespace NotfallApp.Tests
 			Assert.Contains ("Rhein-Apotheke · Hohe Straße 88", Do ("back"));
 			Do ("quit");
 
-			var screen = OpenFavourites ();
-			Assert.Contains ("Dom-Apotheke · Komödienstraße 5", screen);
+			Assert.Contains ("Rhein-Apotheke · Hohe Straße 88", OpenFavourites ());
 			Do ("tap Rhein-Apotheke");
 			Assert.Contains ("Zu Favoriten hinzufügen", Do ("tap Aus Favoriten entfernen"));
-			Do ("quit");
-
-			screen = OpenFavourites ();
-			Assert.Contains ("Dom-Apotheke · Komödienstraße 5", screen);
-			Assert.DoesNotContain ("Rhein-Apotheke", screen);
+			Assert.DoesNotContain ("Rhein-Apotheke", Do ("back"));
+			Assert.Contains ("[\\\"K1001\\\"]", File.ReadAllText (SettingsFile));
 		}
 
 		[Fact]

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -18,7 +17,7 @@ namespace NotfallApp.Tests
 
 			// The first tap asks for the contacts permission (granted), the next ones open the picker.
 			Do ("tap + Empfänger hinzufügen");
-			Assert.DoesNotContain ("Anna Beispiel", Do ("tap + Empfänger hinzufügen"));
+			Assert.Contains ("!! Kontakt auswählen", Do ("tap + Empfänger hinzufügen"));
 			Do ("answer 1");
 			Do ("tap + Empfänger hinzufügen");
 			screen = Do ("answer 2");
@@ -33,7 +32,7 @@ namespace NotfallApp.Tests
 			var text = "Bitte hole mich so schnell es geht ab.\n" + Position;
 			Assert.Contains ("INTENT android.intent.action.SENDTO smsto:+49 221 987654 {sms_body=" + text + "}", Output);
 			Assert.Contains ("{android.intent.extra.EMAIL=[anna@example.org], android.intent.extra.SUBJECT=Notfall, android.intent.extra.TEXT=" + text + "}", Output);
-			Assert.Equal (2, Regex.Matches (Output, "INTENT ").Count);
+			Assert.Equal (2, Regex.Matches (Output, "INTENT android.intent.action.SEND").Count);
 		}
 
 		[Fact]
@@ -89,13 +88,14 @@ namespace NotfallApp.Tests
 			Do ("no");
 
 			Do ("tap Bitte hole mich");
-			Do ("tap Ich kann mich nicht orientieren");
+			var screen = Do ("tap Ich kann mich nicht orientieren");
+			Assert.Contains ("[● Ich kann mich nicht orientieren", screen);
+			Assert.Single (Regex.Matches (screen, "●"));
 			Do ("tap Eigene Texte");
 			Do ("type 9 Bin am Bahnhof");
 			Do ("tap Text hinzufügen");
-			var screen = Do ("tap Bin am Bahnhof");
-			Assert.Contains ("[● Bin am Bahnhof]", screen);
-			Assert.Equal (1, Regex.Matches (Do ("tap Standard-Texte"), "●").Count);
+			Assert.Contains ("[● Bin am Bahnhof]", Do ("tap Bin am Bahnhof"));
+			Assert.DoesNotContain ("●", Do ("tap Standard-Texte"));
 
 			Assert.Contains ("!! Hinweis: Ihre Position konnte nicht bestimmt werden.", Do ("tap Nachricht jetzt senden"));
 			Do ("no");

@@ -25,7 +25,12 @@ namespace IRLSessionExample
 			Participant participant = Participant.Create ();
 			participant.ParticipantIdentifier = "participant-1";
 			participant.OptedOut = false;
-			Console.WriteLine ("Participant: " + participant.ParticipantIdentifier + ", opted out " + participant.OptedOut);
+			Sample sample = Sample.Create ();
+			sample.SampleIdentifier = "sample-1";
+			sample.IsActive = true;
+			participant.Sample = sample;
+			Console.WriteLine ("Participant: " + participant.ParticipantIdentifier + ", opted out " + participant.OptedOut
+				+ ", sample " + participant.Sample.SampleIdentifier + (participant.Sample.IsActive ? " (active)" : ""));
 
 			Console.WriteLine ("TerminateSession: " + IRLSession.TerminateSession ());
 			Console.WriteLine ("TerminateSession again: " + IRLSession.TerminateSession ());

@@ -180,6 +180,12 @@ namespace StandIn.DeviceHost
 					MainLoop.Invoke (() => dialog.Answer (choice));
 				break;
 			case "quit":
+				// A system dialog holding the main thread is cancelled first, or Close would wait for it forever.
+				if (dialog?.Blocking == true) {
+					lock (dialogs)
+						dialogs.Remove (dialog);
+					dialog.Answer (-1);
+				}
 				MainLoop.Invoke (Close);
 				break;
 			case "location":
