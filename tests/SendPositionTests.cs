@@ -11,7 +11,8 @@ namespace NotfallApp.Tests
 		[Fact]
 		public void SendsTheChosenTextWithThePositionToTheTickedRecipientsOnly ()
 		{
-			Start ();
+			// Location granted earlier: the fused updates MainActivity requests reach the page.
+			Start (d => ((JArray)d ["permissions"] ["granted"]).Add ("android.permission.ACCESS_FINE_LOCATION"));
 			var screen = Do ("tab 3");
 			Assert.Contains ("Mein Standort: 50° 56' 28'' N, 6° 57' 29'' O (50.9413, 6.9583)", screen);
 

@@ -77,7 +77,7 @@ namespace NotfallApp
             }
         }
 
-        protected override async void OnAppearing ()
+        protected override void OnAppearing ()
         {
             base.OnAppearing ();
 
@@ -102,15 +102,6 @@ namespace NotfallApp
             {
                 //Wenn die Positionsbestimmung abgeschaltet ist verhindern wir das die Aktivitätsanzeige läuft
                 _viewModel.HideIndicator();
-            }
-
-            // Nothing else on this page asks for the location permission: reading the last position
-            // asks for it when missing (a grant then brings the location updates) or shows it at once.
-            if (!_gotPosition)
-            {
-                var lastLocation = await DependencyService.Get<IMapProvider>().LastLocation;
-                if (lastLocation != null)
-                    OnLocationChanged(lastLocation);
             }
         }  
 
