@@ -39,7 +39,8 @@ namespace NotfallApp.Tests
 			Assert.Contains ("INTENT android.intent.action.VIEW http://www.dom-apotheke.example/ {}", Output);
 			Assert.Contains ("INTENT android.intent.action.VIEW http://maps.google.com/maps?daddr=Komödienstraße 5, 50667 Köln {}", Output);
 			Assert.Contains ("INTENT android.intent.action.SEND - type=message/rfc822 {android.intent.extra.EMAIL=[info@dom-apotheke.example]", Output);
-			Assert.Contains ("INTENT android.intent.action.INSERT - type=vnd.android.cursor.dir/contact {name=Dom-Apotheke, email=info@dom-apotheke.example, phone=0221 9990101", Output);
+			Assert.Contains ("INTENT android.intent.action.INSERT - type=vnd.android.cursor.dir/contact {name=Dom-Apotheke, email=info@dom-apotheke.example, phone=0221 9990101, "
+				+ "data=[{mimetype=vnd.android.cursor.item/postal-address_v2, data9=50667, data7=Köln, data4=Komödienstraße 5}; {mimetype=vnd.android.cursor.item/website, data1=http://www.dom-apotheke.example}]}", Output);
 
 			screen = Do ("tap Rhein-Apotheke (0.6 km)");
 			Assert.Contains ("web: http://details.directory.example/K1002?webview=true&callable=true Rhein-Apotheke", screen);
