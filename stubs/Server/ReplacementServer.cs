@@ -62,12 +62,6 @@ namespace StandIn
             return "http://127.0.0.1:" + port;
         }
 
-        public static void Stop()
-        {
-            _listener?.Close();
-            _listener = null;
-        }
-
         static async Task Serve()
         {
             var listener = _listener;

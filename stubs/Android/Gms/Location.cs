@@ -14,13 +14,9 @@ namespace Android.Gms.Location
 	{
 		public const int PriorityHighAccuracy = 100;
 
-		public int Priority { get; private set; }
-		public long Interval { get; private set; }
-		public long FastestInterval { get; private set; }
-
-		public LocationRequest SetPriority (int priority) { Priority = priority; return this; }
-		public LocationRequest SetInterval (long millis) { Interval = millis; return this; }
-		public LocationRequest SetFastestInterval (long millis) { FastestInterval = millis; return this; }
+		public LocationRequest SetPriority (int priority) => this;
+		public LocationRequest SetInterval (long millis) => this;
+		public LocationRequest SetFastestInterval (long millis) => this;
 	}
 
 	public class LocationAvailability : Java.Lang.Object
@@ -61,12 +57,6 @@ namespace Android.Gms.Location
 		{
 			callbacks.Add (callback);
 			StandIn.MainLoop.Post (() => Deliver (callback));
-			return Task.CompletedTask;
-		}
-
-		public Task RemoveLocationUpdatesAsync (LocationCallback callback)
-		{
-			callbacks.Remove (callback);
 			return Task.CompletedTask;
 		}
 

@@ -2,8 +2,6 @@
 // app Application.Current and puts its MainPage on screen; the activity's lifecycle becomes the
 // app's Start, Sleep and Resume.
 using Android.App;
-using Android.Content;
-using Android.OS;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -25,8 +23,6 @@ namespace Xamarin.Forms.Platform.Android
 			StandIn.Platform.SetPage (application.MainPage);
 		}
 
-		protected override void OnCreate (Bundle savedInstanceState) => base.OnCreate (savedInstanceState);
-
 		protected override void OnStart ()
 		{
 			base.OnStart ();
@@ -37,15 +33,11 @@ namespace Xamarin.Forms.Platform.Android
 			started = true;
 		}
 
-		protected override void OnResume () => base.OnResume ();
-
 		protected override void OnStop ()
 		{
 			base.OnStop ();
 			application?.SendSleep ();
 		}
-
-		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data) => base.OnActivityResult (requestCode, resultCode, data);
 
 		public override void OnBackPressed ()
 		{

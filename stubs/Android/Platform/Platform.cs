@@ -18,16 +18,6 @@ namespace StandIn
 
 		public static Page RootPage { get; private set; }
 
-		/// <summary>The page on screen: the root page, down through current pages (tab, navigation top).</summary>
-		public static Page CurrentPage {
-			get {
-				var page = RootPage;
-				while (page is IPageContainer<Page> container && container.CurrentPage != null)
-					page = container.CurrentPage;
-				return page;
-			}
-		}
-
 		internal static void Init ()
 		{
 			Window = new Android.Views.ViewGroup (Forms.Context);

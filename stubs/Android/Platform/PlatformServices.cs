@@ -2,11 +2,8 @@
 // main loop, timers, view intents, assemblies, MD5, named sizes and the screen for Xamarin.Forms.
 using System;
 using System.IO;
-using System.Linq;
 using System.Net.Http;
 using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -31,11 +28,7 @@ namespace StandIn
 
 		public string GetHash (string input) => GetMD5Hash (input);
 
-		public string GetMD5Hash (string input)
-		{
-			using (var md5 = MD5.Create ())
-				return string.Concat (md5.ComputeHash (Encoding.UTF8.GetBytes (input)).Select (b => b.ToString ("x2")));
-		}
+		public string GetMD5Hash (string input) => xBrainLab.Security.Cryptography.MD5.GetHashString (input);
 
 		// Android's text sizes in sp.
 		public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes)

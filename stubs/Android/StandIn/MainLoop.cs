@@ -14,7 +14,6 @@ namespace StandIn
 		static bool running;
 		static long lastActivity;
 
-		public static Thread Thread => thread;
 		public static bool IsMainThread => thread != null && Thread.CurrentThread == thread;
 
 		public static void Post (Action action)
@@ -86,7 +85,7 @@ namespace StandIn
 		/// Waits until nothing has run or been posted for quietMs (the UI has settled, including
 		/// continuations of short network calls); false if that did not happen within timeoutMs.
 		/// </summary>
-		public static bool WaitIdle (int quietMs = 300, int timeoutMs = 20000)
+		public static bool WaitIdle (int quietMs, int timeoutMs)
 		{
 			var end = Environment.TickCount64 + timeoutMs;
 			lock (queue) {

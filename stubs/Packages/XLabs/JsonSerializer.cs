@@ -7,8 +7,6 @@ namespace XLabs.Serialization
 	public interface IJsonSerializer
 	{
 		string Serialize<T>(T obj);
-
-		T Deserialize<T>(string data);
 	}
 }
 
@@ -19,11 +17,6 @@ namespace XLabs.Serialization.JsonNET
 		public string Serialize<T>(T obj)
 		{
 			return Newtonsoft.Json.JsonConvert.SerializeObject(obj);
-		}
-
-		public T Deserialize<T>(string data)
-		{
-			return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(data);
 		}
 	}
 }

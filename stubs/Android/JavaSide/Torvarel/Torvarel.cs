@@ -76,24 +76,17 @@ namespace JavaSide.Com.Torvarel.Library
 		[Register ("com/torvarel/library/Torvarel$Config")]
 		public sealed class Config
 		{
-			internal readonly Android.App.Application application;
 			internal readonly string accountName, profileName, environmentName;
 
-			Config (Android.App.Application application, string accountName, string profileName, string environmentName)
+			Config (string accountName, string profileName, string environmentName)
 			{
-				this.application = application;
 				this.accountName = accountName;
 				this.profileName = profileName;
 				this.environmentName = environmentName;
 			}
 
 			public static Config create (Android.App.Application application, string accountName, string profileName, string environmentName)
-				=> new Config (application, accountName, profileName, environmentName);
-
-			public Android.App.Application getApplication () => application;
-			public string getAccountName () => accountName;
-			public string getProfileName () => profileName;
-			public string getEnvironmentName () => environmentName;
+				=> new Config (accountName, profileName, environmentName);
 		}
 	}
 }
