@@ -5,6 +5,13 @@ namespace NotfallApp.Tests
 	public class RendererTests : PhoneTest
 	{
 		[Fact]
+		public void TheActionBarShowsTheTitleOfTheNavigationsCurrentPage ()
+		{
+			Assert.Contains ("action bar: Notfall-Hotlines\n", Start ());
+			Assert.Contains ("action bar: Mehr\n", Do ("tab 4"));
+		}
+
+		[Fact]
 		public void TheKeyboardActionOfASearchFieldStartsTheSearch ()
 		{
 			Start ();

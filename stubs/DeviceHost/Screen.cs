@@ -61,6 +61,11 @@ namespace StandIn.DeviceHost
 			sb.AppendLine ("== " + top.Title + (nav?.Navigation.NavigationStack.Count > 1 ? "   (back)" : "") + " ==");
 			if (tabs != null)
 				sb.AppendLine ("tabs: " + string.Join (" | ", tabs.Children.Select ((p, i) => (i + 1) + " " + p.Title + (p == tabs.CurrentPage ? "*" : ""))));
+			if ((Forms.Context as Android.App.Activity)?.ActionBar.CustomView is Android.Views.View bar) {
+				var logo = (Android.Widget.ImageView)bar.FindViewWithTag ("imageView");
+				var title = (Android.Widget.TextView)bar.FindViewWithTag ("textView");
+				sb.AppendLine ("action bar: " + (logo.Visibility == Android.Views.ViewStates.Visible ? "[" + logo.Drawable + "]" : title.Text));
+			}
 			var tools = chain.SelectMany (p => p.ToolbarItems).ToList ();
 			if (tools.Count > 0)
 				sb.AppendLine ("toolbar: " + string.Join ("  ", tools.Select (t => Mark (new Target { Tap = ((IMenuItemController)t).Activate }, t.Text ?? Image (t.IconImageSource)))));
