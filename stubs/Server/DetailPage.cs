@@ -28,7 +28,7 @@ namespace StandIn
                 .Append(H(e.Name)).Append("</title></head><body><h1>").Append(H(e.Name)).Append("</h1><p>")
                 .Append(H(d.TradeOf(e).Name)).Append(e.Notdienst ? " &ndash; heute im Notdienst" : "").Append("</p><p>")
                 .Append(H(e.Street + " " + e.No)).Append("<br>").Append(H(e.Plz + " " + e.Town + " (" + e.District + ")"))
-                .Append("</p><p>Telefon: <a href=\"tel:").Append(E(e.Tel)).Append("\">").Append(H(e.Tel)).Append("</a></p><h2>Öffnungszeiten</h2><p>")
+                .Append("</p><p>Telefon: ").Append(H(e.Tel)).Append("</p><h2>Öffnungszeiten</h2><p>")
                 .Append(DirectoryData.OpenAt(e, now) ? "Jetzt geöffnet" : "Jetzt geschlossen").Append("</p><ul>");
             foreach (var h in e.Hours)
                 html.Append("<li>").Append(DirectoryData.DayText(h[0])).Append(" ").Append(DirectoryData.Clock(h[1])).Append(" - ").Append(DirectoryData.Clock(h[2])).Append("</li>");
@@ -50,7 +50,6 @@ namespace StandIn
             return Answer.Html(html.Append("</ul></body></html>").ToString());
         }
 
-        /// <summary>The page a gs:map link opens: the place's name and coordinates.</summary>
         /// <summary>The route page (RoutePage and startnavigation load the maps URL with daddr).</summary>
         public static Answer Route(NameValueCollection q)
         {
@@ -58,6 +57,7 @@ namespace StandIn
                 + H(q["daddr"]) + "</p></body></html>");
         }
 
+        /// <summary>The page a gs:map link opens: the place's name and coordinates.</summary>
         public static Answer Map(NameValueCollection q)
         {
             return Answer.Html("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Karte</title></head><body><h1>" + H(q["name"] ?? "Karte")

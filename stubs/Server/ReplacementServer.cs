@@ -1,4 +1,4 @@
-// Replacement server (a stand-in for the directory servers the app calls): the loopback HTTP listener and the path map of COORD.md.
+// Replacement server (a stand-in for the directory servers the app calls): the loopback HTTP listener and the map of request paths to the API that answers them.
 using System;
 using System.Collections.Specialized;
 using System.IO;
