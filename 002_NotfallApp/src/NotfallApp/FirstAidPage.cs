@@ -6,7 +6,7 @@ namespace NotfallApp
 {
 	/// <summary>
 	/// The first-aid topics (StaticFirstAidSource), filtered by FirstAidFilter on the top level. A group
-	/// opens its topics, a topic its FirstAidDetailPage. The ASB notice links to DisclaimerUrl.
+	/// opens its topics, a topic its FirstAidDetailPage (which shows the ASB notice).
 	/// </summary>
 	public class FirstAidPage : NotfallAppPage
 	{
@@ -33,10 +33,6 @@ namespace NotfallApp
 				layout.Children.Add(filters);
 			}
 			layout.Children.Add(_listView);
-
-			var link = new Label { Text = NotfallAppConstants.Disclaimer2, TextColor = Color.Blue, TextDecorations = TextDecorations.Underline };
-			link.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => Navigation.PushAsync(new WebViewPage(NotfallAppConstants.DisclaimerUrl, ""), false)) });
-			layout.Children.Add(new StackLayout { Padding = 10, Children = { new Label { Text = NotfallAppConstants.Disclaimer, FontSize = NotfallAppConstants.FontSizeSmall }, link } });
 
 			_mainLayout.Children.Add(layout, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
 			Content = _mainLayout;

@@ -1,6 +1,7 @@
 // Stand-in for Android.Webkit.WebView (Mono.Android): loads its URL over HTTP (scheme, host and port
 // replaced by NOTFALL_SERVER when set; file:///android_asset/ from the app's Assets/), then calls the
-// client's OnPageFinished on the main loop. The page's links are what the screen offers to tap.
+// client's OnPageFinished on the main loop (LoadDataWithBaseURL: the given HTML at its base URL).
+// The page's links are what the screen offers to tap.
 using System;
 using System.IO;
 using System.Linq;
@@ -45,13 +46,24 @@ namespace Android.Webkit
 			Load (url).ContinueWith (t => StandIn.MainLoop.Post (() => {
 				if (Url != url)
 					return;
-				Html = t.IsFaulted ? "" : t.Result;
 				if (t.IsFaulted)
 					Android.Util.Log.Error ("WebView", url + ": " + t.Exception.InnerException.Message);
-				Links = Regex.Matches (Html, "href\\s*=\\s*[\"']([^\"']*)[\"']", RegexOptions.IgnoreCase)
-					.Select (m => Resolve (url, System.Net.WebUtility.HtmlDecode (m.Groups [1].Value))).ToArray ();
-				client?.OnPageFinished (this, url);
+				Show (url, t.IsFaulted ? "" : t.Result);
 			}));
+		}
+
+		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+		{
+			Url = baseUrl;
+			StandIn.MainLoop.Post (() => Show (baseUrl, data));
+		}
+
+		void Show (string url, string html)
+		{
+			Html = html;
+			Links = Regex.Matches (Html, "href\\s*=\\s*[\"']([^\"']*)[\"']", RegexOptions.IgnoreCase)
+				.Select (m => Resolve (url, System.Net.WebUtility.HtmlDecode (m.Groups [1].Value))).ToArray ();
+			client?.OnPageFinished (this, url);
 		}
 
 		static Task<string> Load (string url)
