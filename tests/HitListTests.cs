@@ -84,6 +84,11 @@ namespace NotfallApp.Tests
 			screen = Do ("tap Fertig");
 			Assert.Contains ("== Tierärzte in der Nähe", screen);
 			Assert.Contains ("pin K4001 50.9430,6.9370\n  [3] pin B4001 50.7380,7.1200\n", screen);
+			// The panel has closed and the map's buttons are back; Filter opens it again, Abbrechen closes it.
+			Assert.DoesNotContain ("[Fertig]", screen);
+			Assert.Contains ("[4] [Liste]\n  [5] Jetzt geöffnet\n  [6] [Filter]\n  [7] [Hier suchen]\n  [8] [Mein Standort]", screen);
+			Assert.Contains ("[Fertig]", Do ("tap Filter"));
+			Assert.Contains ("[Hier suchen]", Do ("tap Abbrechen"));
 		}
 
 		[Fact]

@@ -59,8 +59,9 @@ namespace NotfallApp.Tests
 			screen = Do ("tap Eigene Texte");
 			Assert.Contains ("[○ Bin am Bahnhof]", screen);
 			Assert.DoesNotContain ("Bitte hole mich", screen);
+			Assert.DoesNotContain ("Ausgewählte Texte löschen", screen);
 
-			Do ("tap Texte löschen");
+			Assert.Contains ("[Ausgewählte Texte löschen]", Do ("tap Texte löschen"));
 			Do ("tap Bin am Bahnhof");
 			Do ("tap Ausgewählte Texte löschen");
 			Assert.Contains ("_Ausgewählte Empfänger löschen_", Do ("tap Empfänger löschen"));

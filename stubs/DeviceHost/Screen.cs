@@ -40,6 +40,7 @@ namespace StandIn.DeviceHost
 		TabbedPage tabs;
 		ListView scrollable;
 		VisualElement focused;
+		bool inert;
 
 		public string Draw (Phone.Dialog dialog)
 		{
@@ -99,6 +100,8 @@ namespace StandIn.DeviceHost
 		/// <summary>Numbers the target before its text is drawn, so a row comes before the buttons inside it.</summary>
 		string Mark (Target target, Func<string> text)
 		{
+			if (inert)
+				return text ();
 			targets.Add (target);
 			var n = targets.Count;
 			target.Text = text ();
@@ -148,8 +151,16 @@ namespace StandIn.DeviceHost
 		void Walk (Element e, List<string> parts)
 		{
 			var visual = e as VisualElement;
-			if (visual != null && (!visual.IsVisible || visual.Opacity <= 0))
+			// Not drawn: hidden, transparent, or laid out at zero width or height (-1: not laid out at all).
+			if (visual != null && (!visual.IsVisible || visual.Opacity <= 0 || visual.Width == 0 || visual.Height == 0))
 				return;
+			// An InputTransparent element (and what it holds, unless it does not cascade) is drawn but offers no target.
+			if (visual != null && visual.InputTransparent && (visual as Layout)?.CascadeInputTransparent != false && !inert) {
+				inert = true;
+				Walk (e, parts);
+				inert = false;
+				return;
+			}
 			if (visual != null && Native<Android.Webkit.WebView> (visual) is Android.Webkit.WebView native) {
 				Web (native.Url, native.Html, href => native.Click (native.Links.FirstOrDefault (l => l == href || l.EndsWith (href)) ?? href), parts);
 				return;
@@ -327,9 +338,10 @@ namespace StandIn.DeviceHost
 			var calls = map.JsCalls.Select (c => (name: c.Substring (0, c.IndexOf ('(')), args: JArray.Parse ("[" + c.Substring (c.IndexOf ('(') + 1, c.Length - c.IndexOf ('(') - 2) + "]"))).ToList ();
 			var (_, center) = calls.LastOrDefault (c => c.name == "setCenterPosition");
 			var (_, me) = calls.LastOrDefault (c => c.name == "setMePosition");
-			var (_, selected) = calls.LastOrDefault (c => c.name == "setSelectedPinIconBySubscriberId");
+			var sinceRemoved = calls.Skip (calls.FindLastIndex (c => c.name == "removeAllPins") + 1).ToList ();
+			var (_, selected) = sinceRemoved.LastOrDefault (c => c.name == "setSelectedPinIconBySubscriberId");
 			parts.Add ("map: centre " + LatLon (center) + ", me " + LatLon (me));
-			var pins = calls.Skip (calls.FindLastIndex (c => c.name == "removeAllPins") + 1).Where (c => c.name == "addPin").Select (c => c.args).ToList ();
+			var pins = sinceRemoved.Where (c => c.name == "addPin").Select (c => c.args).ToList ();
 			foreach (var pin in pins) {
 				var data = JsonConvert.SerializeObject (new { subscriberId = (string)pin [0], icon = (string)pin [1], longitude = (double)pin [2], latitude = (double)pin [3] });
 				parts.Add (Mark (new Target { Tap = () => map.InvokeCallback ("pinSelected", data) }, "pin " + pin [0] + " " + LatLon (pin.Skip (2))

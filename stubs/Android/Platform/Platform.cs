@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms.Platform.Android's Platform: the window holding the main page's
-// renderer tree and renderer creation through Xamarin.Forms' Registrar. The device host reads the
-// screen from here (alerts and action sheets reach it through Xamarin.Forms' MessagingCenter).
+// renderer tree (laid out at the screen's size, Xamarin.Forms' own layout doing the rest) and
+// renderer creation through Xamarin.Forms' Registrar. The device host reads the screen from here
+// (alerts and action sheets reach it through Xamarin.Forms' MessagingCenter).
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -47,14 +48,18 @@ namespace StandIn
 			return new ViewRenderer ();
 		}
 
-		/// <summary>Puts the page on screen in place of the last one.</summary>
+		/// <summary>Puts the page on screen in place of the last one, laid out at the window's size (in dp).</summary>
 		public static void SetPage (Page page)
 		{
 			if (RootPage != null)
 				Window.RemoveView (GetRenderer (RootPage).View);
 			RootPage = page;
-			if (page != null)
-				Window.AddView ((GetRenderer (page) ?? CreateRenderer (page)).View);
+			if (page == null)
+				return;
+			var renderer = GetRenderer (page) ?? CreateRenderer (page);
+			var screen = StandIn.Device.Current.Screen;
+			page.Layout (new Rectangle (0, 0, screen.WidthPixels / screen.Density, screen.HeightPixels / screen.Density));
+			Window.AddView (renderer.View);
 		}
 
 		/// <summary>The back key: the current navigation pops, or false when there is nothing to go back to.</summary>

@@ -73,9 +73,11 @@ namespace StandIn
 
 		public void QuitApplication () => Console.Out.WriteLine ("QUIT");
 
+		// A native view's own size: a line of its text (8 dp a character and a margin; 40 without text) in the width given, 40 high.
 		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint)
 		{
-			return new SizeRequest (new Size (double.IsInfinity (widthConstraint) ? 0 : widthConstraint, 40));
+			var text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as InputView)?.Placeholder;
+			return new SizeRequest (new Size (Math.Min (string.IsNullOrEmpty (text) ? 40 : text.Length * 8 + 16, widthConstraint), 40));
 		}
 
 		class LoopTicker : Ticker
