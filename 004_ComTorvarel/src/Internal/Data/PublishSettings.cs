@@ -277,7 +277,7 @@ namespace Com.Torvarel.Internal.Data {
 			{
 				// A handle already exists when the object is being created from the Java side, so
 				// creating another Java instance would duplicate it.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 					return;
 
 				// A managed subclass needs a Java instance of its own generated type, so creation
@@ -286,7 +286,7 @@ namespace Com.Torvarel.Internal.Data {
 					SetHandle (
 							JNIEnv.StartCreateInstance (((object) this).GetType (), "()V"),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+					JNIEnv.FinishCreateInstance (((global::Java.Lang.Throwable) this).Handle, "()V");
 					return;
 				}
 
@@ -296,7 +296,7 @@ namespace Com.Torvarel.Internal.Data {
 				SetHandle (
 						JNIEnv.StartCreateInstance (class_ref, id_ctor),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+				JNIEnv.FinishCreateInstance (((global::Java.Lang.Throwable) this).Handle, class_ref, id_ctor);
 			}
 
 		}

@@ -1,5 +1,5 @@
 // Stand-in for Java.Lang.Throwable and Java.Lang.Exception (Mono.Android). Here a Throwable is a
-// Java.Lang.Object (the binding casts an Exception to Object), not a System.Exception.
+// Java.Lang.Object, which keeps its handle, not a System.Exception.
 using System;
 using Android.Runtime;
 
