@@ -23,10 +23,10 @@ namespace NotfallApp.Tests
 			SaveFavourites ("K1001");
 			OpenFavourites ();
 			var screen = Do ("tap Dom-Apotheke");
-			Assert.Contains ("web: http://details.directory.example/K1001?webview=true&callable=true Dom-Apotheke Apotheken", screen);
+			Assert.Contains ("web: https://details.directory.example/K1001?webview=true&callable=true Dom-Apotheke Apotheken", screen);
 
 			Assert.Contains ("== Route", screen = Do ("tap Route ->"));
-			Assert.Contains ("web: http://maps.google.com/maps?daddr=Komödienstraße 5, 50667 Köln", screen);
+			Assert.Contains ("web: http://maps.google.com/maps?daddr=Kom%C3%B6dienstra%C3%9Fe%205%2C%2050667%20K%C3%B6ln", screen);
 			Do ("back");
 			Assert.Contains ("web: http://webview.verzeichnis.example/karte?lat=50.9408&lon=6.956&name=Dom-Apotheke", Do ("tap Karte ->"));
 			Do ("back");
@@ -37,13 +37,23 @@ namespace NotfallApp.Tests
 			Do ("tap E-Mail schreiben ->");
 			Do ("tap Ins Adressbuch ->");
 			Assert.Contains ("INTENT android.intent.action.VIEW http://www.dom-apotheke.example/ {}", Output);
-			Assert.Contains ("INTENT android.intent.action.VIEW http://maps.google.com/maps?daddr=Komödienstraße 5, 50667 Köln {}", Output);
+			Assert.Contains ("INTENT android.intent.action.VIEW http://maps.google.com/maps?daddr=Komödienstraße 5%2C 50667 Köln {}", Output);
 			Assert.Contains ("INTENT android.intent.action.SEND - type=message/rfc822 {android.intent.extra.EMAIL=[info@dom-apotheke.example]", Output);
-			Assert.Contains ("INTENT android.intent.action.INSERT - type=vnd.android.cursor.dir/contact {name=Dom-Apotheke, email=info@dom-apotheke.example, phone=0221 9990101, "
+			Assert.Contains ("INTENT android.intent.action.INSERT - type=vnd.android.cursor.dir/contact {name=Dom-Apotheke, email=info@dom-apotheke.example, phone=0221 9990101, secondary_phone=0221 9990102, secondary_phone_type=4, "
 				+ "data=[{mimetype=vnd.android.cursor.item/postal-address_v2, data9=50667, data7=Köln, data4=Komödienstraße 5}; {mimetype=vnd.android.cursor.item/website, data1=http://www.dom-apotheke.example}]}", Output);
 
 			screen = Do ("tap Rhein-Apotheke (0.6 km)");
-			Assert.Contains ("web: http://details.directory.example/K1002?webview=true&callable=true Rhein-Apotheke", screen);
+			Assert.Contains ("web: https://details.directory.example/K1002?webview=true&callable=true Rhein-Apotheke", screen);
+		}
+
+		[Fact]
+		public void AnEncodedAmpersandInALinkStaysInsideItsValue ()
+		{
+			SaveFavourites ("K6001");
+			OpenFavourites ();
+			Do ("tap Schlüssel & Schloss Schnell");
+			Do ("tap Ins Adressbuch ->");
+			Assert.Contains ("{name=Schlüssel & Schloss Schnell, email=, phone=0221 9995101, ", Output);
 		}
 
 		[Fact]
@@ -77,7 +87,7 @@ namespace NotfallApp.Tests
 			Assert.DoesNotContain ("Dom-Apotheke", screen);
 			Assert.Contains ("[\\\"B1002\\\"]", File.ReadAllText (SettingsFile));
 
-			Assert.Contains ("web: http://details.directory.example/B1002?", Do ("tap Beethoven-Apotheke"));
+			Assert.Contains ("web: https://details.directory.example/B1002?", Do ("tap Beethoven-Apotheke"));
 			Assert.Contains ("dispatch view \"notfall-app.favoriten.Beethoven-Apotheke\" {wipe_code=Detailseite, ivw_code=Detailseite}", Output);
 		}
 	}

@@ -44,7 +44,7 @@ namespace NotfallApp.Tests
 
 			screen = Do ("tap Rhein-Apotheke");
 			Assert.Contains ("== Detailseite", screen);
-			Assert.Contains ("web: http://details.directory.example/K1002?webview=true", screen);
+			Assert.Contains ("web: https://details.directory.example/K1002?webview=true", screen);
 		}
 
 		[Fact]
@@ -102,6 +102,35 @@ namespace NotfallApp.Tests
 			var rows = Rows (Do ("scroll"));
 			Assert.Equal (new[] { "Taxi 25 Aachen", "Taxi 26 Aachen" }, rows.Select (r => r.Split (" · ") [0]));
 			Assert.Contains ("pin A7026 50.7980,6.1110", Phone.Screen ());
+		}
+
+		[Fact]
+		public void TheNextPageKeepsTheSubcategoryChosenInTheFilter ()
+		{
+			// Mietwagen: the 26 taxis near Aachen, 25 a page.
+			OpenCategory ("Auto", d => { d ["location"] ["latitude"] = 50.768; d ["location"] ["longitude"] = 6.091; });
+			Do ("tap Filter");
+			Do ("tap Mietwagen");
+			Assert.Contains ("== Mietwagen in der Nähe", Do ("tap Fertig"));
+			Do ("tap Liste");
+			Do ("scroll");
+			Assert.Equal ("Taxi 26 Aachen", Rows (Do ("scroll")).Last ().Split (" · ") [0]);
+		}
+
+		[Fact]
+		public void TheFiltersOfACollapsedGroupStillApply ()
+		{
+			Start ();
+			Do ("tap Suchen");
+			Do ("type Was? Arzt");
+			Do ("type Wo? Köln");
+			Assert.Contains ("pin K4001", Do ("done Wo?"));
+			Do ("tap Filter");
+			Do ("tap Tierärzte");
+			Do ("tap Branchen");
+			var screen = Do ("tap Fertig");
+			Assert.Contains ("pin K2001", screen);
+			Assert.DoesNotContain ("pin K4001", screen);
 		}
 
 		[Fact]

@@ -109,6 +109,23 @@ namespace NotfallApp.Tests
 		}
 
 		[Fact]
+		public void WithoutAMailAppTheSmsIsStillSent ()
+		{
+			Start (d => {
+				d ["apps"] ["mail"] = false;
+				d ["pickContact"] = "1";
+				((JArray)d ["permissions"] ["granted"]).Add ("android.permission.READ_CONTACTS");
+				((JArray)d ["permissions"] ["granted"]).Add ("android.permission.ACCESS_FINE_LOCATION");
+			});
+			Do ("tab 3");
+			Do ("tap + Empfänger hinzufügen");
+			Do ("tap Bitte hole mich");
+			Assert.Contains ("!! Error: Es können keine Mails versendet werden", Do ("tap Nachricht jetzt senden"));
+			Do ("yes");
+			Assert.Contains ("INTENT android.intent.action.SENDTO smsto:+49 170 1234567 {sms_body=Bitte hole mich", Output);
+		}
+
+		[Fact]
 		public void ADeniedContactsPermissionAddsNoRecipient ()
 		{
 			Start (d => d ["permissions"] ["answer"] = "deny");

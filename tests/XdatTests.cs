@@ -45,6 +45,7 @@ namespace NotfallApp.Tests
 			Assert.Equal (tomorrow.ToString ("ddd") + " ab 08.00 Uhr", new List<XDATOpeningTime> { Day (today, "0000", "0001"), Day (tomorrow, "0800", "1200") }.GetNextOpeningTimes ());
 			Assert.Equal ("", new List<XDATOpeningTime> { Day (today, "0000", "0001"), Day (tomorrow, "geschlossen", "") }.GetNextOpeningTimes ());
 			Assert.Equal ("", new List<XDATOpeningTime> ().GetNextOpeningTimes ());
+			Assert.Equal ("", new List<XDATOpeningTime> { Day (today, "", "8") }.GetNextOpeningTimes ());
 		}
 	}
 }

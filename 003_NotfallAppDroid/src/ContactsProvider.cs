@@ -48,10 +48,10 @@ namespace NotfallApp.Droid
             intent.PutExtra(ContactsContract.Intents.Insert.Name, name);
             intent.PutExtra(ContactsContract.Intents.Insert.Email, email);
            
-            // Both Phone extras use the same key, so the second put overwrites the first and only
-            // one number is passed.
+            // The fax goes in as the secondary phone, typed as a work fax.
             intent.PutExtra(ContactsContract.Intents.Insert.Phone, telephone);
-            intent.PutExtra(ContactsContract.Intents.Insert.Phone, telephone);
+            intent.PutExtra(ContactsContract.Intents.Insert.SecondaryPhone, fax);
+            intent.PutExtra(ContactsContract.Intents.Insert.SecondaryPhoneType, (int)PhoneDataKind.FaxWork);
 
             #region postaddress
                 // The postal address goes through the Data list as a StructuredPostal row, and
@@ -199,6 +199,7 @@ namespace NotfallApp.Droid
             }
             else 
             {
+                cursor.Close();
                 tcs.SetResult(NotfallAppContactInitStatus.ContactNotFound);
             }
               

@@ -24,8 +24,8 @@ namespace NotfallApp.Droid
             // The cast assumes every Label using this renderer is a CustomLabel.
             if (Control != null && Element != null && ((CustomLabel)Element).IsUnderlined)
             {
-                // Assignment replaces all existing paint flags with the underline flag alone.
-                Control.PaintFlags = PaintFlags.UnderlineText;
+                // The underline flag is added to the existing paint flags.
+                Control.PaintFlags |= PaintFlags.UnderlineText;
             }
         }
 
@@ -37,7 +37,7 @@ namespace NotfallApp.Droid
             // Reapplied after every property change while IsUnderlined is true.
             if (Control != null && Element != null && ((CustomLabel)Element).IsUnderlined)
             {
-                Control.PaintFlags = PaintFlags.UnderlineText;
+                Control.PaintFlags |= PaintFlags.UnderlineText;
             }
         }
     }

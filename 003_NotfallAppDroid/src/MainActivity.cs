@@ -200,13 +200,15 @@ namespace NotfallApp.Droid
             // If user cancels the task via the token...
             if (cancellationToken.CanBeCanceled)
             {
-                cancellationToken.Register(() =>
+                var registration = cancellationToken.Register(() =>
                 {
                     // Finish the original activity to release devices resources. The result will be 
                     // handled by the IAsyncActivityResult Task as cancellation and should be handled
                     // properly going forward.
                     FinishActivity(pendingActivity.RequestCode);
                 });
+                // Released once the result arrives, so the token no longer holds the activity.
+                pendingActivity.Task.ContinueWith(t => registration.Dispose());
             }
             return pendingActivity.Task;
         }

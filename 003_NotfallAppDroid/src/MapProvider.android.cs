@@ -86,10 +86,9 @@ namespace NotfallApp.Droid
         }
 
         /// <summary>
-        /// With the fused client nothing is done here; only the LocationManager path pushes the
-        /// last known fix to subscribers.
+        /// Pushes the last known fix to subscribers, from the fused client or the LocationManager.
         /// </summary>
-        public void RefreshLocation()
+        public async void RefreshLocation()
         {
             MainActivity mainActivity = (MainActivity)Forms.Context;
             fusedLocationProviderClient = mainActivity.GetFusedLocationProviderClient();
@@ -98,6 +97,12 @@ namespace NotfallApp.Droid
             {
                 initlocationManager();
                 Android.Locations.Location lastLocation = _locationManager.GetLastKnownLocation(_locationProvider);
+                if (lastLocation != null)
+                    this.OnLocationChanged(lastLocation);
+            }
+            else
+            {
+                Android.Locations.Location lastLocation = await fusedLocationProviderClient.GetLastLocationAsync();
                 if (lastLocation != null)
                     this.OnLocationChanged(lastLocation);
             }

@@ -26,6 +26,9 @@ namespace NotfallApp.Droid
 		{
 			base.OnElementChanged(e);
 
+			if (e.NewElement == null)
+				return;
+
 			var inflater = (LayoutInflater) Context.GetSystemService("layout_inflater");
 
 			var group = new RadioGroup (Context);		
@@ -48,7 +51,8 @@ namespace NotfallApp.Droid
 				}
 			};
 
-			int checkedId = 0;
+			// Without children nothing is checked: Check(-1) clears the selection.
+			int checkedId = -1;
 
 			for (int i = 0; i < e.NewElement.Children.Count; i++) 
 			{

@@ -28,7 +28,9 @@ namespace NoftallApp
 			{
 				// Any exception, such as no network, DNS failure or an HTTP error status, yields
 				// null and therefore false.
-				return new StreamReader((await GetRespAsync (request)).GetResponseStream()).ReadToEnd();
+				using (var response = await GetRespAsync (request))
+				using (var reader = new StreamReader(response.GetResponseStream()))
+					return reader.ReadToEnd();
 			}
 
 			catch 

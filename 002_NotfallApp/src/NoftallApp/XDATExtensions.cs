@@ -39,9 +39,9 @@ namespace NoftallApp
                     if (hour.From != null)
                     {
                         //only if all chars are digits
-                        if (hour.From.ToCharArray().All(c => c >= '0' && c <= '9') && hour.To != null)
+                        if (hour.From.Length > 2 && hour.From.ToCharArray().All(c => c >= '0' && c <= '9') && hour.To != null)
                         {
-                            if (hour.To.ToCharArray().All(c => c >= '0' && c <= '9'))
+                            if (hour.To.Length > 2 && hour.To.ToCharArray().All(c => c >= '0' && c <= '9'))
                             {
                                 string openFrom = hour.From.Insert(hour.From.Length - 2, ":"); //insert colon into the open from string
                                 string openTo = hour.To.Insert(hour.To.Length - 2, ":"); //insert colon into the open to string

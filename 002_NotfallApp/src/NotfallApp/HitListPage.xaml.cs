@@ -32,19 +32,18 @@ namespace NotfallApp
 		private bool _showingListView;
 		private string[] _coordinates;
 		private CancellationTokenSource _scrollCancellationTokenSource;
+		private bool _isLoadingNextBatch;
 
 		private ObservableCollection<FilterGroup> _allGroups;
 		private ObservableCollection<FilterGroup> _expandedGroups;
 	
 		public bool IsNextToYouSearch { get{ return string.IsNullOrEmpty(_location); } }
 		
-		public HitListPage(POICellViewModel subjectModel, bool isEmergencyPharmacyList = false) : this(subjectModel.SubjectTitle, subjectModel.SubjectValue)
+		public HitListPage(POICellViewModel subjectModel, bool isEmergencyPharmacyList = false) : this(subjectModel.SubjectTitle, subjectModel.SubjectValue, "", false, subjectModel, isEmergencyPharmacyList)
 		{
-			_subjectModel = subjectModel;
-			_isEmergencyPharmacyList = isEmergencyPharmacyList;
 		}
 
-		public HitListPage (string title, string subject, string location = "", bool isEmergencyList = false)
+		public HitListPage (string title, string subject, string location = "", bool isEmergencyList = false, POICellViewModel subjectModel = null, bool isEmergencyPharmacyList = false)
 		  : base(false)
 		{
 			InitializeComponent ();
@@ -65,6 +64,8 @@ namespace NotfallApp
 			CarouselLayoutPOIBubbles.ItemTemplate = new DataTemplate(typeof(POIBubbleView));
 
 			_isEmergencyList = isEmergencyList;
+			_subjectModel = subjectModel;
+			_isEmergencyPharmacyList = isEmergencyPharmacyList;
 			_subject = subject;
 			_subjectTitle = title;
 			_location = location;
@@ -250,9 +251,9 @@ namespace NotfallApp
 		{
 			if (GroupedView.ItemsSource != null)
 			{
-				// The groups read here are the displayed copies. Collapsed groups are empty, so
-				// their filters are not picked up.
-				foreach (FilterGroup group in (ObservableCollection<FilterGroup>)GroupedView.ItemsSource)
+				// The groups read here are the originals, so the filters of collapsed groups (empty
+				// in the displayed copies) are picked up too.
+				foreach (FilterGroup group in _allGroups)
 				{
 					if (group.ShortName.Equals(oeffnungsFilterTag))
 					{
@@ -377,7 +378,7 @@ namespace NotfallApp
 
 			if (GroupedView.ItemsSource != null)
 			{
-				foreach (FilterGroup group in (ObservableCollection<FilterGroup>)GroupedView.ItemsSource)
+				foreach (FilterGroup group in _allGroups)
 				{
 					if (group.ShortName.Equals(oeffnungsFilterTag))
 					{
@@ -527,12 +528,15 @@ namespace NotfallApp
 
 		private async void LoadNextPOIBatch ()
 		{
-			// When every reported hit is loaded, stop here. If the total was never set (zero) this
-			// test holds only for an empty list, so more pages may still be requested.
-			if (_subscribers.Count == _totalSubscribersCount)
+			// When every reported hit is loaded, or the next page is still loading, stop here. If the
+			// total was never set (zero) this test holds only for an empty list, so more pages may
+			// still be requested.
+			if (_subscribers.Count == _totalSubscribersCount || _isLoadingNextBatch)
 				return;
 
-			LoadSubscribers ();
+			_isLoadingNextBatch = true;
+			await LoadSubscribers ();
+			_isLoadingNextBatch = false;
 		}
 
 		private void ToggleFilterView ()
@@ -612,8 +616,8 @@ namespace NotfallApp
 				}
 
                 // On the first load the subject and its title switch to the subcategory flagged as
-                // default. If several are flagged, the last one wins.
-                if (_subjectModel != null && !isFilterReload)
+                // default. If several are flagged, the last one wins. Later pages keep the subject.
+                if (_subjectModel != null && !isFilterReload && _subscribers.Count == 0)
 				{
 					if (_subjectModel.Subcategories.Count > 0) {
 						foreach (POISubcategoryModel filter in _subjectModel.Subcategories) {
@@ -714,15 +718,17 @@ namespace NotfallApp
                 // filters.
                 bool isFirstBatchLoad = _subscribers.Count () == 0;
 
-                // An empty first page shows the alert and leaves the page. On a later page the
-                // same condition falls through to AddRange, which then throws and ends up in the
-                // retry dialog.
+                // An empty first page shows the alert and leaves the page. An empty later page
+                // adds nothing.
                 if ((subscriberData == null || subscriberData.Subscribers == null) && isFirstBatchLoad)
 				{
 					await DisplayAlert("Keine Treffer", "Ihre Suche ergab leider keine Treffer. Versuchen Sie bitte einen anderen Suchbegriff und/oder Suchort.", "OK");
 					await Navigation.PopAsync ();
 					return;
 				}
+
+				if (subscriberData == null || subscriberData.Subscribers == null)
+					return;
 
 				_subscribers.AddRange (subscriberData.Subscribers);
 
@@ -767,10 +773,10 @@ namespace NotfallApp
 			catch
 			{
 				// Any failure, whether network, GPS or parsing, offers a retry with the same
-				// reload flag. The retried call is not awaited, so the finally block hides the
-				// indicator while the retry is still running.
+				// reload flag. The retry is awaited, so the finally block hides the indicator only
+				// after it has finished.
 				if(await this.DisplayAlert("Error", "Schlechte Internetverbindung oder kein gültiges GPS Signal. Probieren Sie es nochmal!", "Wiederholen", "Abbrechen"))
-                    LoadSubscribers (isFilterReload);
+                    await LoadSubscribers (isFilterReload);
 			}
 			finally{
 				HideLoadIndicator ();
@@ -858,9 +864,9 @@ namespace NotfallApp
 				NoftallApp.IDialer dialer = DependencyService.Get<NoftallApp.IDialer>();
 				if (dialer != null)
 				{
-					// Everything except digits is stripped for the tel: URI. A leading plus is
-					// lost, so "+49 30 123" dials 4930123.
-					var cleannedNumber = Regex.Replace(number, "[^0-9]", "");
+					// Everything except digits and the plus is stripped for the tel: URI, so
+					// "+49 30 123" dials +4930123.
+					var cleannedNumber = Regex.Replace(number, "[^0-9+]", "");
 				    Device.OpenUri(new Uri("tel:" + cleannedNumber));
 				}
 

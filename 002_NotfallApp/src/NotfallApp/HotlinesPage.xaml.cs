@@ -46,6 +46,8 @@ namespace NotfallApp
         public async void OnItemSelected(object sender, System.EventArgs e)
         {
             HotlineCellViewModel selectedHotlineCellItem = (HotlineCellViewModel)HotlinesListView.SelectedItem;
+            if (selectedHotlineCellItem == null)
+                return;
             // Clearing the selection lets the same row be tapped again. Setting it to null may
             // raise the selection event once more with a null item.
             HotlinesListView.SelectedItem = null; // deselect cell after selecting

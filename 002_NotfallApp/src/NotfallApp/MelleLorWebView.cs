@@ -45,7 +45,6 @@ namespace NotfallApp
                 return;
             }
 
-            data = WebUtility.UrlDecode(data);
             var method = data.Substring(0, data.IndexOf('?') > 0 ? data.IndexOf('?') : data.Length);
             method = method.ToLower();
             var parameter = this.ParseDataString(data);
@@ -102,7 +101,7 @@ namespace NotfallApp
             if (uri.StartsWith("url="))
             {
                 // we need to handle values specifically, as they can contain '&' or '=' which are not escaped.
-                return new Dictionary<string, string> { { "url", uri.Substring(uri.IndexOf("url=") + 4) } };
+                return new Dictionary<string, string> { { "url", WebUtility.UrlDecode(uri.Substring(uri.IndexOf("url=") + 4)) } };
             }
 
             return
@@ -111,7 +110,7 @@ namespace NotfallApp
                 .Select(o =>
                 {
                     var pair = o.Split('=');
-                    return new string[] { pair[0], string.Join("", pair.Skip(1))  };
+                    return new string[] { pair[0], WebUtility.UrlDecode(string.Join("=", pair.Skip(1)))  };
                 })
                 .ToDictionary(pair => pair[0], pair => pair[1]);
         }
@@ -123,7 +122,7 @@ namespace NotfallApp
                 return;
             }
 
-            Device.OpenUri(new Uri(Device.OnPlatform("http://maps.apple.com/?daddr=", "http://maps.google.com/maps?daddr=", "http://maps.google.com/maps?daddr=") + destinationAddress));
+            Device.OpenUri(new Uri(Device.OnPlatform("http://maps.apple.com/?daddr=", "http://maps.google.com/maps?daddr=", "http://maps.google.com/maps?daddr=") + System.Uri.EscapeDataString(destinationAddress)));
         }
 
         private void OnRouteTapped(String destinationAddress)

@@ -74,6 +74,8 @@ namespace NotfallApp
 		public void OnItemSelected(object sender, EventArgs e)
 		{
 			MoreCellViewModel selectedMoreCellItem = (MoreCellViewModel)ListViewMore.SelectedItem;
+			if (selectedMoreCellItem == null)
+				return;
 			ListViewMore.SelectedItem = null; // deselect cell after selecting
 			// Rows without an action are deselected and do nothing.
 			if(selectedMoreCellItem.OnTab!=null)

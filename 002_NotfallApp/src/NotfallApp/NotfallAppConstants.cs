@@ -35,13 +35,13 @@ namespace NotfallApp
         public const string FEEDBACK_EMAIL_ADDRESS = "feedback@verzeichnis.example";
 
         // Web views json url
-        public const string WEB_VIEWS_JSON_URL = "http://webview.verzeichnis.example/?app=notfall";
+        public const string WEB_VIEWS_JSON_URL = "https://webview.verzeichnis.example/?app=notfall";
 
         // Map icon base url
-        public const string MAP_BASE_ICON_URL = "http://webview.verzeichnis.example/wp-content/uploads/icons/";
+        public const string MAP_BASE_ICON_URL = "https://webview.verzeichnis.example/wp-content/uploads/icons/";
 
         // Detail view url
-        public const string DETAIL_VIEW_MAIN_URL = "http://adresse.verzeichnis.example/{0}?webview=true&callable=true";
+        public const string DETAIL_VIEW_MAIN_URL = "https://adresse.verzeichnis.example/{0}?webview=true&callable=true";
 
         // Detail view mobile params
         public const string DETAIL_VIEW_MOBILE_PARAMS = "?webview=true&callable=true";
@@ -409,7 +409,7 @@ namespace NotfallApp
             {
                 Name = "Rautengriff",                 
                 Type = FirstAidFilter.Notfall,
-                DetailContent = "<!doctype html>\n<html lang=\"de\">\n<head> \n<link rel=\"stylesheet\" href=\"default.css\">\n</head>\n<body>\n<div id=\"wrapper\"><h1>Verkehrsunfall</h1>\n<h2>Erkennungszeichen</h2>\n<p>Zur Rettung von verletzten Personen aus einem Fahrzeug bzw. Gefahrenbereich verwenden Sie den Rautekgriff:</p>\n\n<h2>Sofortmaßnahmen</h2>\n<ul>\n<li>Stellen Sie sich hinter den Betroffenen und greifen Sie mit beiden Händen unter den Achseln des Betroffenen durch</li> \n<li>Umfassen Sie einen unverletzten Unterarm zwischen Hand-und Ellbogengelenk mit nebeneinander liegenden Fingern und Daumen (Affengriff)</li>\n<li>Pressen Sie den Unterarm an den Körper des Betroffenen und ziehen Sie ihn vorsichtig auf einen Ihrer Oberschenkel, um Ihre Wirbelsäule zu entlasten</li>\n</ul>\n\n<img src=\"first_aid_notfall_rautegriff.png\" />\n</body> \n{{BOTTOM_CONTENT}}</div></body></html>"
+                DetailContent = "<!doctype html>\n<html lang=\"de\">\n<head> \n<link rel=\"stylesheet\" href=\"default.css\">\n</head>\n<body>\n<div id=\"wrapper\"><h1>Rautengriff</h1>\n<h2>Erkennungszeichen</h2>\n<p>Zur Rettung von verletzten Personen aus einem Fahrzeug bzw. Gefahrenbereich verwenden Sie den Rautekgriff:</p>\n\n<h2>Sofortmaßnahmen</h2>\n<ul>\n<li>Stellen Sie sich hinter den Betroffenen und greifen Sie mit beiden Händen unter den Achseln des Betroffenen durch</li> \n<li>Umfassen Sie einen unverletzten Unterarm zwischen Hand-und Ellbogengelenk mit nebeneinander liegenden Fingern und Daumen (Affengriff)</li>\n<li>Pressen Sie den Unterarm an den Körper des Betroffenen und ziehen Sie ihn vorsichtig auf einen Ihrer Oberschenkel, um Ihre Wirbelsäule zu entlasten</li>\n</ul>\n\n<img src=\"first_aid_notfall_rautegriff.png\" />\n</body> \n{{BOTTOM_CONTENT}}</div></body></html>"
             },
             new FirstAidCellViewModel
             {

@@ -20,7 +20,7 @@ namespace NotfallApp
 
 			ShowLoadIndicator();
 			webView.LoadingFinishedAction = () => Device.BeginInvokeOnMainThread(HideLoadIndicator);
-			webView.Uri = Device.OnPlatform("http://maps.apple.com/?daddr=", "http://maps.google.com/maps?daddr=", "http://maps.google.com/maps?daddr=") + destinationAddress;
+			webView.Uri = Device.OnPlatform("http://maps.apple.com/?daddr=", "http://maps.google.com/maps?daddr=", "http://maps.google.com/maps?daddr=") + System.Uri.EscapeDataString(destinationAddress);
 		}
 
 		public override AbsoluteLayout GetLayout()

@@ -306,6 +306,7 @@ namespace NotfallApp
                 // active on default texts.
                 if (_deleteMessageMode) 
                 {
+                    _deleteMessageMode = false;
                     setDeleteMessageMode (false);
                 }
 
@@ -458,6 +459,8 @@ namespace NotfallApp
             }
             catch
             {
+                ContactButtonLayout.Children.Remove (newContactButton);
+                _contactToButtons.Remove (contactToButton);
             }
             finally
             {
@@ -493,7 +496,8 @@ namespace NotfallApp
                 return c;
             }));
 
-            // This alert does not return, so a device without SMS still goes on to send mail.
+            // These alerts do not return, so a device without SMS still goes on to send mail,
+            // and one without mail still goes on to send SMS.
             if (!messageProvider.CanSendSms)
             {
                 DisplayAlert ("Error", "Es kann leider keine SMS versendet werden", "Ok");
@@ -501,7 +505,6 @@ namespace NotfallApp
 
             if (!messageProvider.CanSendEmail) {
                 DisplayAlert("Error", "Es können keine Mails versendet werden", "OK");
-                return;
             }
 
             var sendMail = false;
@@ -511,7 +514,7 @@ namespace NotfallApp
             // contact only counts if its button asks for mail and it has a non-empty address.
             IEnumerable<string> mailAdresses = _contactToButtons.Where(x => x.ContactButton.WantMailRequest).Select(x => x.Contact).Select(c => c.Email).Where(x => !string.IsNullOrEmpty(x));
 
-            if (mailAdresses.Count() != 0)
+            if (messageProvider.CanSendEmail && mailAdresses.Count() != 0)
             {
                 sendMail = true;
             }

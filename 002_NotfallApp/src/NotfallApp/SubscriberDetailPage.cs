@@ -35,7 +35,7 @@ namespace NotfallApp
                 });
             };
 
-            this.GSWebView.Uri = "http://details.directory.example/" + subscriber.Id + "?webview=true&callable=true";
+            this.GSWebView.Uri = "https://details.directory.example/" + subscriber.Id + "?webview=true&callable=true";
 
             if (isFavoriteDetailView)
             {

@@ -54,7 +54,7 @@ namespace NotfallApp
 			// Coordinates are passed as strings and inserted verbatim. The caller must format them
 			// with a dot decimal separator, matching prj=wgs84. The radius is 50000 metres and
 			// each page holds 25 entries, so recFrom should advance in steps of 25.
-			string requestUrl = "http://xdat.mellelor.de/xdat/subscribers.do?sbj=" + replaceGermanUmlauts(subject) + "&cx=" + longitude + "&cy=" + latitude + "&prj=wgs84&radius=50000&stype=u&modelType=" + ModelType + "&recfrom=" + recFrom.ToString() + "&reccount=25&orderby=dist&return=&pid=" + PartnerID + "&enc=UTF-8&json=1";
+			string requestUrl = "http://xdat.mellelor.de/xdat/subscribers.do?sbj=" + Uri.EscapeDataString(replaceGermanUmlauts(subject)) + "&cx=" + longitude + "&cy=" + latitude + "&prj=wgs84&radius=50000&stype=u&modelType=" + ModelType + "&recfrom=" + recFrom.ToString() + "&reccount=25&orderby=dist&return=&pid=" + PartnerID + "&enc=UTF-8&json=1";
 
 			if (!string.IsNullOrEmpty(tradeFilter))
 				requestUrl += "&filter_branche=" + tradeFilter;
@@ -75,9 +75,9 @@ namespace NotfallApp
 		/// </summary>
 		public static async Task<XDATSubscribersData> GetSubscribersAtLocation(string subject, string location, int recFrom = 0, List<string> merkmalFilter = null, string tradeFilter = null)
 		{
-			// The search subject and the location both pass through umlaut replacement, but
-			// neither is URL-encoded, so spaces or '&' in user input would corrupt the query.
-			string requestUrl = "http://xdat.mellelor.de/xdat/subscribers.do?sbj=" + replaceGermanUmlauts(subject) + "&loc=" + replaceGermanUmlauts(location) + "&stype=u&radius=50000&modelType=" + ModelType + "&recfrom=" + recFrom.ToString() + "&reccount=25&do=1,2,3,4,5&orderby=dist&return=&detail=0&pid=" + PartnerID + "&enc=UTF-8&json=1";
+			// The search subject and the location both pass through umlaut replacement and are
+			// URL-encoded, so spaces or '&' in user input stay part of their values.
+			string requestUrl = "http://xdat.mellelor.de/xdat/subscribers.do?sbj=" + Uri.EscapeDataString(replaceGermanUmlauts(subject)) + "&loc=" + Uri.EscapeDataString(replaceGermanUmlauts(location)) + "&stype=u&radius=50000&modelType=" + ModelType + "&recfrom=" + recFrom.ToString() + "&reccount=25&do=1,2,3,4,5&orderby=dist&return=&detail=0&pid=" + PartnerID + "&enc=UTF-8&json=1";
 
 			if (!string.IsNullOrEmpty(tradeFilter))
 				requestUrl += "&filter_branche=" + tradeFilter;
@@ -97,7 +97,7 @@ namespace NotfallApp
 		public static async Task<List<string>> GetSuggestionsForSubject(string subject, System.Threading.CancellationToken cancelToken)
 		{
 			// A subject search returns at most 10 suggestions.
-			string requestUrl = "http://xdat.mellelor.de/xdat/suggest.do?reccount=10&mode=sbj&sbj=" + replaceGermanUmlauts(subject) + "&pid=" + PartnerID + "&enc=UTF-8&json=1";
+			string requestUrl = "http://xdat.mellelor.de/xdat/suggest.do?reccount=10&mode=sbj&sbj=" + Uri.EscapeDataString(replaceGermanUmlauts(subject)) + "&pid=" + PartnerID + "&enc=UTF-8&json=1";
 			return await PerformSuggestRequest(requestUrl, cancelToken);
 		}
 
@@ -108,7 +108,7 @@ namespace NotfallApp
 		{
 			// A location search returns up to 15 suggestions. Each one is expected to contain a
 			// '|', for example "Berlin|…" becomes "Berlin".
-			string requestUrl = "http://xdat.mellelor.de/xdat/suggest.do?reccount=15&mode=loc&loc=" + replaceGermanUmlauts(location) + "&pid=" + PartnerID + "&enc=UTF-8&json=1";
+			string requestUrl = "http://xdat.mellelor.de/xdat/suggest.do?reccount=15&mode=loc&loc=" + Uri.EscapeDataString(replaceGermanUmlauts(location)) + "&pid=" + PartnerID + "&enc=UTF-8&json=1";
 
 			var superList = await PerformSuggestRequest(requestUrl, cancelToken);
 			var simpleList = superList.Select (x => {

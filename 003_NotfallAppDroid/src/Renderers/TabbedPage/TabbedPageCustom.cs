@@ -39,8 +39,9 @@ namespace NotfallApp.Droid.Renderers.TabbedPage
         protected override void OnWindowVisibilityChanged(ViewStates visibility)
         {
             base.OnWindowVisibilityChanged(visibility);
-            // activity is set only in OnElementPropertyChanged. If the window becomes visible
-            // before any property change, this line fails.
+            // The window can become visible before any property change, so activity is set here
+            // as well.
+            activity = Context as Activity;
             ActionBar actionbar =  activity.ActionBar;
             if (isFirstDesign)
             {

@@ -21,12 +21,12 @@ namespace NotfallApp.Droid.Renderers.WebViewRenderer
             if (Control == null)
             {
                 // Links with the "gs:" scheme are handed to the element with the prefix removed.
-                // The null check covers callbacks that arrive after the element is detached.
-                var client = new MelleLorWebViewClient(() => Element.LoadingFinished(), url =>
+                // The null checks cover callbacks that arrive after the element is detached.
+                var client = new MelleLorWebViewClient(() => Element?.LoadingFinished(), url =>
                 {
                     var elem = Element;
                     if (elem != null)
-                        elem.InvokeAction(url.Replace("gs:", ""));
+                        elem.InvokeAction(url.Substring("gs:".Length));
                 });
 
                 var webView = new Android.Webkit.WebView(Context);

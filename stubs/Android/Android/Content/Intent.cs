@@ -34,6 +34,7 @@ namespace Android.Content
 		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
 		public Intent PutExtra (string name, string value) { Extras [name] = value; return this; }
 		public Intent PutExtra (string name, string[] value) { Extras [name] = value; return this; }
+		public Intent PutExtra (string name, int value) { Extras [name] = value; return this; }
 		public Intent PutParcelableArrayListExtra (string name, IList<IParcelable> value) { Extras [name] = value; return this; }
 
 		static string Show (object value)

@@ -6,6 +6,11 @@ using Android.Graphics;
 
 namespace Android.Provider
 {
+	public enum PhoneDataKind
+	{
+		FaxWork = 4
+	}
+
 	public static class ContactsContract
 	{
 		public static class Contacts
@@ -29,6 +34,8 @@ namespace Android.Provider
 				public const string Name = "name";
 				public const string Email = "email";
 				public const string Phone = "phone";
+				public const string SecondaryPhone = "secondary_phone";
+				public const string SecondaryPhoneType = "secondary_phone_type";
 				public const string Data = "data";
 			}
 		}
