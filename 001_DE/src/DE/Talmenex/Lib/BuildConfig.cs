@@ -71,25 +71,25 @@ namespace DE.Talmenex.Lib {
 		// The following are fields from: de.talmenex.lib.BuildConfig
 
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "de.talmenex.lib";
+		public const string ApplicationId = "de.talmenex.lib";
 
 		/// <summary>
 		/// The fields below are compile-time constants copied into callers. A newer Java library
 		/// with other values will not change them until this binding is rebuilt.
 		/// </summary>
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 12123;
+		public const int VersionCode = 12123;
 
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.3.2";
+		public const string VersionName = "1.3.2";
     }
 }

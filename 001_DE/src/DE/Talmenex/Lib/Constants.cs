@@ -78,180 +78,180 @@ namespace DE.Talmenex.Lib {
 		///  API version to be used
 		/// </summary>
 		[global::Android.Runtime.Register ("API_VERSION")]
-		public const string ApiVersion = (string) "v3";
+		public const string ApiVersion = "v3";
 
 		/// <summary>
 		///  Preference key for the app identifier
 		/// </summary>
 		[global::Android.Runtime.Register ("APP_IDENTIFIER")]
-		public const string AppIdentifier = (string) "appIdentifier";
+		public const string AppIdentifier = "appIdentifier";
 
 		/// <summary>
 		///  Preference key for the backlink
 		/// </summary>
 		[global::Android.Runtime.Register ("BACK_LINK")]
-		public const string BackLink = (string) "backURL";
+		public const string BackLink = "backURL";
 
 		/// <summary>
 		///  Blocking time for the invitation dialog if the user hits the back button or touches outside
 		/// </summary>
 		[global::Android.Runtime.Register ("BLOCKING_TIME")]
-		public const string BlockingTime = (string) "blockingTime";
+		public const string BlockingTime = "blockingTime";
 
 		/// <summary>
 		///  Preference key for the creation date
 		/// </summary>
 		[global::Android.Runtime.Register ("DATE_CREATED")]
-		public const string DateCreated = (string) "dateCreated";
+		public const string DateCreated = "dateCreated";
 
 		/// <summary>
 		///  Preference key for the blocking property
 		/// </summary>
 		[global::Android.Runtime.Register ("DO_NOT_ASK_UNTIL")]
-		public const string DoNotAskUntil = (string) "doNotAskUntil";
+		public const string DoNotAskUntil = "doNotAskUntil";
 
 		/// <summary>
 		///  Preference key for the "do not participate button" text
 		/// </summary>
 		[global::Android.Runtime.Register ("DO_NOT_PARTICIPATE_BUTTON_TEXT")]
-		public const string DoNotParticipateButtonText = (string) "doNotParticipateButtonText";
+		public const string DoNotParticipateButtonText = "doNotParticipateButtonText";
 
 		/// <summary>
 		///  Host
 		/// </summary>
 		[global::Android.Runtime.Register ("HOST")]
-		public const string Host = (string) "survey-app.example";
+		public const string Host = "survey-app.example";
 
 		/// <summary>
 		///  Preference key for the invitation text
 		/// </summary>
 		[global::Android.Runtime.Register ("INVITATION_TEXT")]
-		public const string InvitationText = (string) "invitationText";
+		public const string InvitationText = "invitationText";
 
 		/// <summary>
 		///  Preference key for the invitation title
 		/// </summary>
 		[global::Android.Runtime.Register ("INVITATION_TITLE")]
-		public const string InvitationTitle = (string) "invitationTitle";
+		public const string InvitationTitle = "invitationTitle";
 
 		/// <summary>
 		///  Indicates whether the session is active or not
 		/// </summary>
 		[global::Android.Runtime.Register ("IS_ACTIVE")]
-		public const string IsActive = (string) "isActive";
+		public const string IsActive = "isActive";
 
 		/// <summary>
 		///  Indicates whether the client is blocked or not
 		/// </summary>
 		[global::Android.Runtime.Register ("IS_BLOCKED")]
-		public const string IsBlocked = (string) "is_blocked";
+		public const string IsBlocked = "is_blocked";
 
 		/// <summary>
 		///  Preference key for the library version
 		/// </summary>
 		[global::Android.Runtime.Register ("LIB_VERSION")]
-		public const string LibVersion = (string) "libraryVersion";
+		public const string LibVersion = "libraryVersion";
 
 		/// <summary>
 		///  Preference key for the logo url
 		/// </summary>
 		[global::Android.Runtime.Register ("LOGO_URL")]
-		public const string LogoUrl = (string) "logoUrl";
+		public const string LogoUrl = "logoUrl";
 
 		/// <summary>
 		///  Preference key for measure configuration type
 		/// </summary>
 		[global::Android.Runtime.Register ("MEASURE_TYPE")]
-		public const string MeasureType = (string) "measureEventType";
+		public const string MeasureType = "measureEventType";
 
 		/// <summary>
 		///  Opt out key for the blocking property
 		/// </summary>
 		[global::Android.Runtime.Register ("OPT_OUT_BLOCKING_TIME")]
-		public const string OptOutBlockingTime = (string) "optOutBlockingTime";
+		public const string OptOutBlockingTime = "optOutBlockingTime";
 
 		/// <summary>
 		///  Preference key for the optOutButtonText
 		/// </summary>
 		[global::Android.Runtime.Register ("OPT_OUT_BUTTON_TEXT")]
-		public const string OptOutButtonText = (string) "optOutButtonText";
+		public const string OptOutButtonText = "optOutButtonText";
 
 		/// <summary>
 		///  Preference key boolean value for participant property (see remote)
 		/// </summary>
 		[global::Android.Runtime.Register ("PARTICIPANT")]
-		public const string Participant = (string) "participant";
+		public const string Participant = "participant";
 
 		/// <summary>
 		///  Preference key for the participant's unique identifier
 		/// </summary>
 		[global::Android.Runtime.Register ("PARTICIPANT_IDENTIFIER")]
-		public const string ParticipantIdentifier = (string) "participantIdentifier";
+		public const string ParticipantIdentifier = "participantIdentifier";
 
 		/// <summary>
 		///  Preference key for the "participate button" text
 		/// </summary>
 		[global::Android.Runtime.Register ("PARTICIPATE_BUTTON_TEXT")]
-		public const string ParticipateButtonText = (string) "participateButtonText";
+		public const string ParticipateButtonText = "participateButtonText";
 
 		/// <summary>
 		///  HTTP protocol
 		/// </summary>
 		[global::Android.Runtime.Register ("PROTOCOL")]
-		public const string Protocol = (string) "https";
+		public const string Protocol = "https";
 
 		/// <summary>
 		///  Preference key for the sample configuration
 		/// </summary>
 		[global::Android.Runtime.Register ("SAMPLE_CONFIGURATION")]
-		public const string SampleConfiguration = (string) "sampleConfiguration";
+		public const string SampleConfiguration = "sampleConfiguration";
 
 		/// <summary>
 		///  Preference key for the sample identifier
 		/// </summary>
 		[global::Android.Runtime.Register ("SAMPLE_IDENTIFIER")]
-		public const string SampleIdentifier = (string) "sampleIdentifier";
+		public const string SampleIdentifier = "sampleIdentifier";
 
 		/// <summary>
 		///  IRL preference key name
 		/// </summary>
 		[global::Android.Runtime.Register ("SESSION_PREFERENCE")]
-		public const string SessionPreference = (string) "TALMENEX_DATA";
+		public const string SessionPreference = "TALMENEX_DATA";
 
 		/// <summary>
 		///  Preference key for the survey invitation id
 		/// </summary>
 		[global::Android.Runtime.Register ("SURVEY_INVITATION_ID")]
-		public const string SurveyInvitationId = (string) "surveyInvitationId";
+		public const string SurveyInvitationId = "surveyInvitationId";
 
 		/// <summary>
 		///  Preference key for the survey link
 		/// </summary>
 		[global::Android.Runtime.Register ("SURVEY_URL")]
-		public const string SurveyUrl = (string) "surveyURL";
+		public const string SurveyUrl = "surveyURL";
 
 		/// <summary>
 		///  Preference key for tester property (see remote)
 		/// </summary>
 		[global::Android.Runtime.Register ("TESTER")]
-		public const string Tester = (string) "tester";
+		public const string Tester = "tester";
 
 		/// <summary>
 		///  Preference key for the tester session property
 		/// </summary>
 		[global::Android.Runtime.Register ("TESTER_UNTIL")]
-		public const string TesterUntil = (string) "testerUntil";
+		public const string TesterUntil = "testerUntil";
 
 		/// <summary>
 		///  Version number of the software which is used in clients beacon
 		/// </summary>
 		[global::Android.Runtime.Register ("VERSION_NUMBER")]
-		public const string VersionNumber = (string) "1.3.2";
+		public const string VersionNumber = "1.3.2";
 
 		/// <summary>
 		///  Version string of the software which is used in clients beacon and SessionInfo
 		/// </summary>
 		[global::Android.Runtime.Register ("VERSION_NUMBER_STRING")]
-		public const string VersionNumberString = (string) "Android_1.3.2";
+		public const string VersionNumberString = "Android_1.3.2";
 	}
 }
