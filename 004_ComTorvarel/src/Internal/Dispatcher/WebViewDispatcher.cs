@@ -118,7 +118,7 @@ namespace Com.Torvarel.Internal.Dispatcher
             if (id_setTraceId_Ljava_lang_String_Z == IntPtr.Zero)
                 id_setTraceId_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "setTraceId", "(Ljava/lang/String;Z)V");
             IntPtr native_newTraceId = JNIEnv.NewString (newTraceId);
-            // The Java string is freed in finally for the same reason as in the single-argument
+            // The Java string is freed in finally for the same reason as in the single-argument VDataDispatcher
             // setTraceId: a throwing Java call must not leave the local reference behind.
             try {
                 // The slot order must match (Ljava/lang/String;Z)V.
