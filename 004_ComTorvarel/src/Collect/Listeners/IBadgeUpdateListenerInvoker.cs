@@ -4,7 +4,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='BadgeUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='BadgeUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/BadgeUpdateListener", DoNotGenerateAcw=true)]
 	internal class IBadgeUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.IBadgeUpdateListener {
 

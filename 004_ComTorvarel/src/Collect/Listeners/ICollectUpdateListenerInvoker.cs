@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='CollectUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='CollectUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/CollectUpdateListener", DoNotGenerateAcw=true)]
 	internal class ICollectUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.ICollectUpdateListener {
 

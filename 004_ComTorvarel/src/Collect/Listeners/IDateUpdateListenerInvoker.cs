@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='DateUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='DateUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/DateUpdateListener", DoNotGenerateAcw=true)]
 	internal class IDateUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.IDateUpdateListener {
 

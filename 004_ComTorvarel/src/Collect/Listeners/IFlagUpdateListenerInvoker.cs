@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='FlagUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='FlagUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/FlagUpdateListener", DoNotGenerateAcw=true)]
 	internal class IFlagUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.IFlagUpdateListener {
 

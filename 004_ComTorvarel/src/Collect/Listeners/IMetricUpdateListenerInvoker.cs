@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='MetricUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='MetricUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/MetricUpdateListener", DoNotGenerateAcw=true)]
 	internal class IMetricUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.IMetricUpdateListener {
 

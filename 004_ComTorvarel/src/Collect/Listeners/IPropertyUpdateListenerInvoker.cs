@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Torvarel.Collect.Listeners
 {
-	// Metadata.xml XPath method reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='PropertyUpdateListener']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvarel.collect.listeners']/interface[@name='PropertyUpdateListener']"
 	[global::Android.Runtime.Register ("com/torvarel/collect/listeners/PropertyUpdateListener", DoNotGenerateAcw=true)]
 	internal class IPropertyUpdateListenerInvoker : global::Java.Lang.Object, global::Com.Torvarel.Collect.Listeners.IPropertyUpdateListener {
 
