@@ -30,7 +30,7 @@ namespace Com.Torvarel.Collect.Attribute
 		static IntPtr id_ctor_Ljava_lang_String_D;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.torvarel.collect.attribute']/class[@name='MetricAttribute']/constructor[@name='MetricAttribute' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='double']]"
 		[Register (".ctor", "(Ljava/lang/String;D)V", "")]
-		public unsafe MetricAttribute (string id, double value) : base ((IntPtr) null, JniHandleOwnership.DoNotTransfer)
+		public unsafe MetricAttribute (string id, double value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A subclass activated from Java already has a handle by this point, and creating a
 			// second Java instance here would orphan it.

@@ -27,7 +27,7 @@ namespace Com.Torvarel.Collect.Attribute
 		static IntPtr id_ctor_Ljava_lang_String_Ljava_lang_String_;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.torvarel.collect.attribute']/class[@name='PropertyAttribute']/constructor[@name='PropertyAttribute' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
 		[Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
-		public unsafe PropertyAttribute (string id, string value) : base ((IntPtr) null, JniHandleOwnership.DoNotTransfer)
+		public unsafe PropertyAttribute (string id, string value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a Java-side construction is already bound to this object, so
 			// no new Java instance is made.
