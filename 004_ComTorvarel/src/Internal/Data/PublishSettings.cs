@@ -215,34 +215,34 @@ namespace Com.Torvarel.Internal.Data {
 		/// ties it to the Java constant of the same name.
 		/// </summary>
 		[Register ("KEY_BATTERY_SAVER")]
-		public const string KeyBatterySaver = (string) "battery_saver";
+		public const string KeyBatterySaver = "battery_saver";
 
 		[Register ("KEY_COLLECT_ENABLED")]
-		public const string KeyCollectEnabled = (string) "enable_collect";
+		public const string KeyCollectEnabled = "enable_collect";
 
 		[Register ("KEY_DISPATCH_EXPIRATION")]
-		public const string KeyDispatchExpiration = (string) "dispatch_expiration";
+		public const string KeyDispatchExpiration = "dispatch_expiration";
 
 		[Register ("KEY_EVENT_BATCH_SIZE")]
-		public const string KeyEventBatchSize = (string) "event_batch_size";
+		public const string KeyEventBatchSize = "event_batch_size";
 
 		[Register ("KEY_MINUTES_BETWEEN_REFRESH")]
-		public const string KeyMinutesBetweenRefresh = (string) "minutes_between_refresh";
+		public const string KeyMinutesBetweenRefresh = "minutes_between_refresh";
 
 		[Register ("KEY_OFFLINE_DISPATCH_LIMIT")]
-		public const string KeyOfflineDispatchLimit = (string) "offline_dispatch_limit";
+		public const string KeyOfflineDispatchLimit = "offline_dispatch_limit";
 
 		[Register ("KEY_OVERRIDE_LOG")]
-		public const string KeyOverrideLog = (string) "override_log";
+		public const string KeyOverrideLog = "override_log";
 
 		[Register ("KEY_S2S_LEGACY_ENABLED")]
-		public const string KeyS2sLegacyEnabled = (string) "enable_s2s_legacy";
+		public const string KeyS2sLegacyEnabled = "enable_s2s_legacy";
 
 		[Register ("KEY_TAG_MANAGEMENT_ENABLED")]
-		public const string KeyTagManagementEnabled = (string) "enable_tag_management";
+		public const string KeyTagManagementEnabled = "enable_tag_management";
 
 		[Register ("KEY_WIFI_ONLY_SENDING")]
-		public const string KeyWifiOnlySending = (string) "wifi_only_sending";
+		public const string KeyWifiOnlySending = "wifi_only_sending";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.torvarel.internal.data']/class[@name='PublishSettings.DisabledLibraryException']"
 		[global::Android.Runtime.Register ("com/torvarel/internal/data/PublishSettings$DisabledLibraryException", DoNotGenerateAcw=true)]
