@@ -39,10 +39,10 @@ namespace NotfallApp
 
             if (isFavoriteDetailView)
             {
-                Dictionary<string, string> foo = new Dictionary<string, string>();
-                foo.Add("wipe_code", "Detailseite");
-                foo.Add("ivw_code", "Detailseite");
-                DependencyService.Get<ITorvarelDependency>().trackView("notfall-app.favoriten." + this._subscriber.AnzeigeName, foo);
+                Dictionary<string, string> data = new Dictionary<string, string>();
+                data.Add("wipe_code", "Detailseite");
+                data.Add("ivw_code", "Detailseite");
+                DependencyService.Get<ITorvarelDependency>().trackView("notfall-app.favoriten." + this._subscriber.AnzeigeName, data);
             }
         }
 
