@@ -41,21 +41,21 @@ namespace NotfallApp
             _webView.RegisterCallback("searchWithCoordinates", SearchWithCoordinates);
 			Content = _webView;
 
-			var path = DependencyService.Get<IMapProvider>().GetMapSuiteHTML();
+			var html = DependencyService.Get<IMapProvider>().GetMapSuiteHTML();
 
 			// On iOS 8 the pin icons are remote URLs; every other platform gets local image URLs
 			// from the file reader.
 			if(Device.OS == TargetPlatform.iOS && DependencyService.Get<IMapProvider>().isIOS8())
             {
-                path = path.Replace("{{mePinIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_me.png");
-                path = path.Replace("{{standardIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_standard.png");
-                path = path.Replace("{{selectedIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_selected.png");
+                html = html.Replace("{{mePinIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_me.png");
+                html = html.Replace("{{standardIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_standard.png");
+                html = html.Replace("{{selectedIcon}}", "http://webview.directory-host.example/wp-content/uploads/icons/Icon_pin_selected.png");
 
             }else{
 
-                path = path.Replace("{{mePinIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_me"));
-                path = path.Replace("{{standardIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_standard"));
-                path = path.Replace("{{selectedIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_selected"));
+                html = html.Replace("{{mePinIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_me"));
+                html = html.Replace("{{standardIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_standard"));
+                html = html.Replace("{{selectedIcon}}", DependencyService.Get<IFileReader>().GetImageURL("Icon_pin_selected"));
             }
 
             if(Device.OS == TargetPlatform.Android)
@@ -63,27 +63,27 @@ namespace NotfallApp
                 // Android references mapping.js through a script src, while the other platforms
                 // inline its contents into {{mapping}}. Each branch blanks the placeholder it does
                 // not use, so no raw placeholder is left in the HTML.
-                path = path.Replace("{{mappingPath}}", "src=\"https://iw.mapandroute.de/MapAPI-1.1/js/mapping.js?vnr=0&pnr=3\"");
-                path = path.Replace("{{mapping}}", "");
+                html = html.Replace("{{mappingPath}}", "src=\"https://iw.mapandroute.de/MapAPI-1.1/js/mapping.js?vnr=0&pnr=3\"");
+                html = html.Replace("{{mapping}}", "");
 
                 //Zeilenumbrüche entfernen für Android
-                path = path.Replace("\r", "");
-                path = path.Replace("\t", "");
-                path = path.Replace("\n", "");
+                html = html.Replace("\r", "");
+                html = html.Replace("\t", "");
+                html = html.Replace("\n", "");
             }
             else
             {
 
-                path = path.Replace("{{mappingPath}}", "");
+                html = html.Replace("{{mappingPath}}", "");
                 if (Device.OS == TargetPlatform.Windows || Device.OS == TargetPlatform.WinPhone)
                 {
                     // Windows reads mapping.js by its bare name; other platforms prefix the
                     // platform base URL.
-                    path = path.Replace("{{mapping}}", DependencyService.Get<IFileReader>().ReadFile("mapping.js"));
+                    html = html.Replace("{{mapping}}", DependencyService.Get<IFileReader>().ReadFile("mapping.js"));
                 }
                 else
                 {
-                    path = path.Replace("{{mapping}}", DependencyService.Get<IFileReader>().ReadFile(DependencyService.Get<IBaseUrl>().Get() + "/mapping.js"));
+                    html = html.Replace("{{mapping}}", DependencyService.Get<IFileReader>().ReadFile(DependencyService.Get<IBaseUrl>().Get() + "/mapping.js"));
                 }
             }
 			
@@ -91,7 +91,7 @@ namespace NotfallApp
 			_webView.Source = new HtmlWebViewSource
 			{
 				BaseUrl = "ms-appx-web:///Assets",
-				Html = path
+				Html = html
 			};
 
 			// Runs after the page has loaded, so the JS functions exist. Only this first draw
