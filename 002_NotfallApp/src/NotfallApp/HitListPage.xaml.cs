@@ -575,7 +575,7 @@ namespace NotfallApp
 			await Task.Run (() =>
 			{
                 // LastLocation is read once before the loop, so the loop tests that single value.
-                var isReady = DependencyService.Get<IMapProvider>().LastLocation; do { } while (isReady == null);
+                var lastLocation = DependencyService.Get<IMapProvider>().LastLocation; do { } while (lastLocation == null);
 			});
 		}
 		
@@ -929,13 +929,13 @@ namespace NotfallApp
 
 		protected override double GetGlobalSearchExtraWidth()
 		{
-			double translationY = 0;
+			double extraWidth = 0;
 			// A visible filter panel forces a zero extra width; otherwise the result is also zero.
 			if (FiltersFilterView.Height > 0)
 			{
 				return 0;
 			}
-			return translationY;
+			return extraWidth;
 		}
 	}
 
