@@ -150,7 +150,6 @@ namespace NotfallApp
 		{
 			// Only Data is passed on, and the Info block is dropped.
 			XDATSubscribers subscribersResult = await HTTPRequestHelper.PerformJSONRequest<XDATSubscribers>(requestUrl);
-			var info = subscribersResult.Info;
 
 			return subscribersResult.Data;
 		}
