@@ -45,7 +45,7 @@ namespace NotfallApp
                 if (_notfallContacts == null)
                 {
                     // Daten aus Settings deserialisieren
-                    _notfallContacts = Deserialize<List<NotfallAppContact>>(AppSettings.GetValueOrDefault("NOTFALL_CONTACT_LIST", string.Empty));
+                    _notfallContacts = Deserialize<List<NotfallAppContact>>(AppSettings.GetValueOrDefault(NotfallAppConstants.SETTINGS_NOTFALL_CONTACT_LIST, string.Empty));
 
                     // Falls noch keine Kontakte gespeichert sind, eine neue Liste erstellen
                     if (_notfallContacts == null)
@@ -60,7 +60,7 @@ namespace NotfallApp
         {
             // Writes the cached field, not the getter; if the list was never loaded,
             // Serialize(null) stores "" and the next read yields an empty list.
-            AppSettings.AddOrUpdateValue("NOTFALL_CONTACT_LIST", Serialize(_notfallContacts));
+            AppSettings.AddOrUpdateValue(NotfallAppConstants.SETTINGS_NOTFALL_CONTACT_LIST, Serialize(_notfallContacts));
         }
 
         //----------------------------------------------------
@@ -74,7 +74,7 @@ namespace NotfallApp
                 if (_notfallMessages == null)
                 {
                     // Daten aus Settings deserialisieren
-                    _notfallMessages = Deserialize<List<NotfallAppMessage>>(AppSettings.GetValueOrDefault("NOTFALL_MESSAGES_LIST", string.Empty));
+                    _notfallMessages = Deserialize<List<NotfallAppMessage>>(AppSettings.GetValueOrDefault(NotfallAppConstants.SETTINGS_NOTFALL_MESSAGES_LIST, string.Empty));
 
                     // Falls noch keine Nachrichten gespeichert sind, eine neue Liste erstellen
                     if (_notfallMessages == null)
@@ -89,7 +89,7 @@ namespace NotfallApp
         {
             // Like contacts, this persists the cached field; edits made through NotfallMessages
             // only last once this is called.
-            AppSettings.AddOrUpdateValue("NOTFALL_MESSAGES_LIST", Serialize(_notfallMessages));
+            AppSettings.AddOrUpdateValue(NotfallAppConstants.SETTINGS_NOTFALL_MESSAGES_LIST, Serialize(_notfallMessages));
         }
 
         //----------------------------------------------------
@@ -106,7 +106,7 @@ namespace NotfallApp
                 if (_favorites == null)
                 {
                     // Stored as a JSON array of subscriber Ids under "FAVORITE_LIST".
-                    _favorites = Deserialize<List<string>>(AppSettings.GetValueOrDefault("FAVORITE_LIST", string.Empty));
+                    _favorites = Deserialize<List<string>>(AppSettings.GetValueOrDefault(NotfallAppConstants.SETTINGS_FAVORITE_LIST, string.Empty));
 
                     if (_favorites == null)
                         _favorites = new List<string>();
@@ -123,7 +123,7 @@ namespace NotfallApp
         {
             // Called by FavoriteManager after every add or remove; writing the whole list each
             // time keeps the stored state equal to the cache.
-            AppSettings.AddOrUpdateValue("FAVORITE_LIST", Serialize(_favorites));
+            AppSettings.AddOrUpdateValue(NotfallAppConstants.SETTINGS_FAVORITE_LIST, Serialize(_favorites));
         }
 
         //----------------------------------------------------
