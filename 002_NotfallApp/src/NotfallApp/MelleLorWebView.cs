@@ -196,7 +196,7 @@ namespace NotfallApp
             }
             else
             {
-                await this.Navigation.PushAsync(new WebViewPage(url + "?webview=true&callable=true", ""), false);
+                await this.Navigation.PushAsync(new WebViewPage(url + NotfallAppConstants.DETAIL_VIEW_MOBILE_PARAMS, ""), false);
             }
         }
 

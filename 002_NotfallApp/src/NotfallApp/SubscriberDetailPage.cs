@@ -35,7 +35,7 @@ namespace NotfallApp
                 });
             };
 
-            this.GSWebView.Uri = "https://details.directory.example/" + subscriber.Id + "?webview=true&callable=true";
+            this.GSWebView.Uri = "https://details.directory.example/" + subscriber.Id + NotfallAppConstants.DETAIL_VIEW_MOBILE_PARAMS;
 
             if (isFavoriteDetailView)
             {
