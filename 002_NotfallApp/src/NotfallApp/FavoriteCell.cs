@@ -14,8 +14,8 @@ namespace NotfallApp
             {
                 // The "as" cast gives null if the cell is bound to another view model type, and
                 // the next line then fails.
-                var cvm = ((MenuItem)sender).CommandParameter as FavoriteCellViewModel;
-                cvm.OnDelete();
+                var viewModel = ((MenuItem)sender).CommandParameter as FavoriteCellViewModel;
+                viewModel.OnDelete();
             };
             this.ContextActions.Add(deleteAction);
         }

@@ -22,10 +22,10 @@ namespace NotfallApp
 		{
 			get
 			{
-				var a = Subscriber.Adresse;
-				if (a == null)
+				var address = Subscriber.Adresse;
+				if (address == null)
 					return null;
-				return !string.IsNullOrEmpty(a.AnzeigeOrt) ? a.AnzeigeOrt : (a.Plz + " " + a.Postort).Trim();
+				return !string.IsNullOrEmpty(address.AnzeigeOrt) ? address.AnzeigeOrt : (address.Plz + " " + address.Postort).Trim();
 			}
 		}
 
