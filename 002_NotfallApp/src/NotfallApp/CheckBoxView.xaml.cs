@@ -45,7 +45,7 @@ namespace NotfallApp {
 		public static readonly BindableProperty TitleProperty =
 			BindableProperty.Create((CheckBoxView cb) => cb.Title, null, BindingMode.OneWay, propertyChanged: (checkBoxView, oldValue, newValue) => {
 				Device.BeginInvokeOnMainThread(() => {
-					((CheckBoxView)checkBoxView).LblTitle.Text = (string)newValue;
+					((CheckBoxView)checkBoxView).LblTitle.Text = newValue;
 				});
 			});
 
