@@ -286,7 +286,7 @@ namespace NotfallApp
 
         void OnSegmentedControlPressed(object sender, EventArgs e)
         {
-            if (SegControl.SelectedValue.ToString ().Equals ("Eigene Texte")) 
+            if (SegControl.SelectedValue.Equals ("Eigene Texte")) 
             {
                 // The layout is cleared and refilled with the buttons of the chosen group. The
                 // button objects are kept in the lists, so selections and flags survive a switch.
@@ -326,7 +326,7 @@ namespace NotfallApp
         {
             // Delete mode only applies to custom texts, since default texts come from constants
             // and are never saved.
-            if (!SegControl.SelectedValue.ToString ().Equals ("Eigene Texte")) 
+            if (!SegControl.SelectedValue.Equals ("Eigene Texte")) 
             {
                 DisplayAlert ("Hinweis", "Standard-Texte können nicht gelöscht werden!", "OK");
                 return;
