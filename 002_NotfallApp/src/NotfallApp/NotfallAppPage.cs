@@ -35,7 +35,7 @@ namespace NotfallApp
 			AbsoluteLayout.SetLayoutBounds(_activityIndicator, new Rectangle(0,0,1,1));
 
             GlobalSearchView = new GlobalSearchView();
-            GlobalSearchView.OnTransparentLayerTapped = new System.Action(ToggleGlobalSearch);
+            GlobalSearchView.OnTransparentLayerTapped = ToggleGlobalSearch;
             GlobalSearchView.RefreshThisView = UpdateGlobalSearchViewStateHelper;
 			if (!hideSearchButton)
                 this.ToolbarItems.Add(new ToolbarItem("Suchen", "lupe_toolbaritem.png", ()=>{ToggleGlobalSearch();})); // HIER die ToolbarItem Order einstellen
