@@ -35,14 +35,14 @@ namespace NotfallApp
                 });
             };
 
-            this.GSWebView.Uri = "https://details.directory.example/" + subscriber.Id + "?webview=true&callable=true";
+            this.GSWebView.Uri = "https://details.directory.example/" + subscriber.Id + NotfallAppConstants.DETAIL_VIEW_MOBILE_PARAMS;
 
             if (isFavoriteDetailView)
             {
-                Dictionary<string, string> foo = new Dictionary<string, string>();
-                foo.Add("wipe_code", "Detailseite");
-                foo.Add("ivw_code", "Detailseite");
-                DependencyService.Get<ITorvarelDependency>().trackView("notfall-app.favoriten." + this._subscriber.AnzeigeName, foo);
+                Dictionary<string, string> data = new Dictionary<string, string>();
+                data.Add("wipe_code", "Detailseite");
+                data.Add("ivw_code", "Detailseite");
+                DependencyService.Get<ITorvarelDependency>().trackView("notfall-app.favoriten." + this._subscriber.AnzeigeName, data);
             }
         }
 
