@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-[assembly: Xamarin.Forms.Dependency(typeof(NotfallApp.iOS.TorvarelDependency))]
-namespace NotfallApp.iOS
+[assembly: Xamarin.Forms.Dependency(typeof(NotfallApp.Droid.TorvarelDependency))]
+namespace NotfallApp.Droid
 {
     /// <summary>
     ///     Implementation of the ITorvarelDependency DependencyService
