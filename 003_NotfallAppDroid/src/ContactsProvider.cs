@@ -28,7 +28,7 @@ namespace NotfallApp.Droid
         /// Request code passed to RequestPermissions for the contacts permissions; a
         /// permission-result handler has to match this value to know which request answered.
         /// </summary>
-        public const int RequestLocationId = 1;
+        public const int RequestContactsId = 1;
 
         readonly string[] PermissionsContacts =
         {
@@ -97,7 +97,7 @@ namespace NotfallApp.Droid
             // When the permission is missing, this only asks for it and returns null at once. A
             // null result therefore means either "no permission yet" or "picker cancelled", and
             // the caller must retry after the permission is granted.
-            ActivityCompat.RequestPermissions(activity, PermissionsContacts, RequestLocationId);
+            ActivityCompat.RequestPermissions(activity, PermissionsContacts, RequestContactsId);
             return null;
 
         }

@@ -158,8 +158,8 @@ namespace NotfallApp.Droid
                         Toast.MakeText(this, "Der Zugriff auf den Ortung wurde verweigert.", ToastLength.Long).Show();
                     }
                     break;
-                // Request code 1 is only handled to report a denied contacts permission.
-                case 1:
+                // The contacts request code is only handled to report a denied contacts permission.
+                case ContactsProvider.RequestContactsId:
                     if (grantResults != null && grantResults.Length > 0 && grantResults[0] != Permission.Granted)
                     {
                         Toast.MakeText(this, "Der Zugriff auf die Kontakte wurde verweigert.", ToastLength.Long).Show();
