@@ -83,7 +83,7 @@ namespace NotfallApp.Droid
         {
             // Before API 23, permissions are granted at install time, so the picker can open
             // without a runtime check.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 return await ShowContact();
             }
@@ -107,9 +107,8 @@ namespace NotfallApp.Droid
             var intent = new Intent(Intent.ActionPick, Android.Provider.ContactsContract.Contacts.ContentUri);
             var iar = await ((MainActivity)Xamarin.Forms.Forms.Context).StartActivityForResultAsync(intent);
 
-            // -1 is Activity.Result.Ok; a cancelled picker returns another code, and then the
-            // method returns null.
-            if ((int)iar.ResultCode == -1)
+            // A cancelled picker returns another code than Ok, and then the method returns null.
+            if (iar.ResultCode == Result.Ok)
             {
                 var selectedContact = new NotfallAppContact { ContentUri = iar.Data.DataString };
 

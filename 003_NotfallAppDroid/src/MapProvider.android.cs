@@ -51,7 +51,7 @@ namespace NotfallApp.Droid
             get
             {
                 // Before API 23 permissions are granted at install, so no runtime check is needed.
-                if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+                if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.M)
                 {
                     return GetLocation();
                 }
