@@ -29,7 +29,7 @@ namespace NotfallApp.Droid
 			if (e.NewElement == null)
 				return;
 
-			var inflater = (LayoutInflater) Context.GetSystemService("layout_inflater");
+			var inflater = (LayoutInflater) Context.GetSystemService(Context.LayoutInflaterService);
 
 			var group = new RadioGroup (Context);		
 			group.Orientation = Orientation.Horizontal;
