@@ -57,19 +57,19 @@ namespace NotfallApp.Droid
                 // The postal address goes through the Data list as a StructuredPostal row, and
                 // street and house number are joined with one space. For example, "Hauptstr" and
                 // "5" become "Hauptstr 5".
-                var values2 = new ContentValues();
-                values2.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.StructuredPostal.ContentItemType);
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.Postcode, plz); //postcode
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.City, city); //city
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.Street, street + " " + housno); //street
-                contentValues.Add(values2);
+                var postalAddressValues = new ContentValues();
+                postalAddressValues.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.StructuredPostal.ContentItemType);
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.Postcode, plz); //postcode
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.City, city); //city
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.Street, street + " " + housno); //street
+                contentValues.Add(postalAddressValues);
             #endregion
 
             #region website
-                var values6 = new ContentValues();
-                values6.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.Website.ContentItemType);
-                values6.Put(ContactsContract.CommonDataKinds.Website.Url, web);
-                contentValues.Add(values6);
+                var websiteValues = new ContentValues();
+                websiteValues.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.Website.ContentItemType);
+                websiteValues.Put(ContactsContract.CommonDataKinds.Website.Url, web);
+                contentValues.Add(websiteValues);
             #endregion
 
             // Each ContentValues becomes one data row of the new contact; the list must hold
