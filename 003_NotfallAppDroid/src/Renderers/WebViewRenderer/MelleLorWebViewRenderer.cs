@@ -36,10 +36,9 @@ namespace NotfallApp.Droid.Renderers.WebViewRenderer
                 webView.SetWebViewClient(client);
                 webView.SetWebChromeClient(new WebChromeClient());
 
-                var elemx = Element;
-                if (elemx != null)
+                if (Element != null)
                 {
-                    webView.Enabled = elemx.IsEnabled;
+                    webView.Enabled = Element.IsEnabled;
                 }
                 SetNativeControl(webView);
             }
