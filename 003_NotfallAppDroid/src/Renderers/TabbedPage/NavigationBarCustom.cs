@@ -40,7 +40,6 @@ namespace NotfallApp.Droid.Renderers.TabbedPage
                 return;
             }
      
-            var actionBar = _actionBar.CustomView;
             SetCustomActionBar(navPage);
         }
 
