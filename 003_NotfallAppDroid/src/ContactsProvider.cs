@@ -75,7 +75,7 @@ namespace NotfallApp.Droid
             // Each ContentValues becomes one data row of the new contact; the list must hold
             // Parcelables for the extra.
             intent.PutParcelableArrayListExtra(ContactsContract.Intents.Insert.Data, contentValues.Cast<IParcelable>().ToList());
-            ((MainActivity)Xamarin.Forms.Forms.Context).StartActivity(intent);
+            Xamarin.Forms.Forms.Context.StartActivity(intent);
             return true;
         }
 

@@ -11,10 +11,10 @@ namespace NotfallApp.Droid
 		public void ShowGeneralSettings()
 		{ 
 			// A "package:" URI makes the settings screen show this app's details page.
-			var uri = Android.Net.Uri.Parse("package:" + ((MainActivity)Xamarin.Forms.Forms.Context).PackageName);
+			var uri = Android.Net.Uri.Parse("package:" + Xamarin.Forms.Forms.Context.PackageName);
 			Intent myAppSettings = new Intent(Android.Provider.Settings.ActionApplicationDetailsSettings, uri);
             myAppSettings.SetData(uri);
-			((MainActivity)Xamarin.Forms.Forms.Context).StartActivities(new Intent[]{ myAppSettings });
+			Xamarin.Forms.Forms.Context.StartActivities(new Intent[]{ myAppSettings });
 		}
 
     }
