@@ -44,8 +44,8 @@ namespace NotfallApp.Droid
 				{
 					int id = checkedGroup.CheckedRadioButtonId;
 					Android.Views.View radioButton = checkedGroup.FindViewById(id);
-					int radioId = checkedGroup.IndexOfChild(radioButton);
-					string checkedText = ((Android.Widget.RadioButton)checkedGroup.GetChildAt(radioId)).Text;
+					int radioIndex = checkedGroup.IndexOfChild(radioButton);
+					string checkedText = ((Android.Widget.RadioButton)checkedGroup.GetChildAt(radioIndex)).Text;
 
 					e.NewElement.SelectedValue = checkedText;
 				}
