@@ -28,7 +28,7 @@ namespace NotfallApp.Droid
         /// Request code passed to RequestPermissions for the contacts permissions; a
         /// permission-result handler has to match this value to know which request answered.
         /// </summary>
-        public const int RequestLocationId = 1;
+        public const int RequestContactsId = 1;
 
         readonly string[] PermissionsContacts =
         {
@@ -57,25 +57,25 @@ namespace NotfallApp.Droid
                 // The postal address goes through the Data list as a StructuredPostal row, and
                 // street and house number are joined with one space. For example, "Hauptstr" and
                 // "5" become "Hauptstr 5".
-                var values2 = new ContentValues();
-                values2.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.StructuredPostal.ContentItemType);
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.Postcode, plz); //postcode
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.City, city); //city
-                values2.Put(ContactsContract.CommonDataKinds.StructuredPostal.Street, street + " " + housno); //street
-                contentValues.Add(values2);
+                var postalAddressValues = new ContentValues();
+                postalAddressValues.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.StructuredPostal.ContentItemType);
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.Postcode, plz); //postcode
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.City, city); //city
+                postalAddressValues.Put(ContactsContract.CommonDataKinds.StructuredPostal.Street, street + " " + housno); //street
+                contentValues.Add(postalAddressValues);
             #endregion
 
             #region website
-                var values6 = new ContentValues();
-                values6.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.Website.ContentItemType);
-                values6.Put(ContactsContract.CommonDataKinds.Website.Url, web);
-                contentValues.Add(values6);
+                var websiteValues = new ContentValues();
+                websiteValues.Put(ContactsContract.Data.InterfaceConsts.Mimetype, ContactsContract.CommonDataKinds.Website.ContentItemType);
+                websiteValues.Put(ContactsContract.CommonDataKinds.Website.Url, web);
+                contentValues.Add(websiteValues);
             #endregion
 
             // Each ContentValues becomes one data row of the new contact; the list must hold
             // Parcelables for the extra.
             intent.PutParcelableArrayListExtra(ContactsContract.Intents.Insert.Data, contentValues.Cast<IParcelable>().ToList());
-            ((MainActivity)Xamarin.Forms.Forms.Context).StartActivity(intent);
+            Xamarin.Forms.Forms.Context.StartActivity(intent);
             return true;
         }
 
@@ -83,7 +83,7 @@ namespace NotfallApp.Droid
         {
             // Before API 23, permissions are granted at install time, so the picker can open
             // without a runtime check.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 return await ShowContact();
             }
@@ -97,7 +97,7 @@ namespace NotfallApp.Droid
             // When the permission is missing, this only asks for it and returns null at once. A
             // null result therefore means either "no permission yet" or "picker cancelled", and
             // the caller must retry after the permission is granted.
-            ActivityCompat.RequestPermissions(activity, PermissionsContacts, RequestLocationId);
+            ActivityCompat.RequestPermissions(activity, PermissionsContacts, RequestContactsId);
             return null;
 
         }
@@ -107,9 +107,8 @@ namespace NotfallApp.Droid
             var intent = new Intent(Intent.ActionPick, Android.Provider.ContactsContract.Contacts.ContentUri);
             var iar = await ((MainActivity)Xamarin.Forms.Forms.Context).StartActivityForResultAsync(intent);
 
-            // -1 is Activity.Result.Ok; a cancelled picker returns another code, and then the
-            // method returns null.
-            if ((int)iar.ResultCode == -1)
+            // A cancelled picker returns another code than Ok, and then the method returns null.
+            if (iar.ResultCode == Result.Ok)
             {
                 var selectedContact = new NotfallAppContact { ContentUri = iar.Data.DataString };
 

@@ -29,7 +29,7 @@ namespace NotfallApp.Droid
 			if (e.NewElement == null)
 				return;
 
-			var inflater = (LayoutInflater) Context.GetSystemService("layout_inflater");
+			var inflater = (LayoutInflater) Context.GetSystemService(Context.LayoutInflaterService);
 
 			var group = new RadioGroup (Context);		
 			group.Orientation = Orientation.Horizontal;
@@ -44,8 +44,8 @@ namespace NotfallApp.Droid
 				{
 					int id = checkedGroup.CheckedRadioButtonId;
 					Android.Views.View radioButton = checkedGroup.FindViewById(id);
-					int radioId = checkedGroup.IndexOfChild(radioButton);
-					string checkedText = ((Android.Widget.RadioButton)checkedGroup.GetChildAt(radioId)).Text;
+					int radioIndex = checkedGroup.IndexOfChild(radioButton);
+					string checkedText = ((Android.Widget.RadioButton)checkedGroup.GetChildAt(radioIndex)).Text;
 
 					e.NewElement.SelectedValue = checkedText;
 				}
